@@ -1,0 +1,13 @@
+namespace Syncfusion.Mobile.Tools.Mvc
+{
+    /// <summary>
+    /// The member name selects the accordion icon pair.
+    /// </summary>
+    public enum AccordionIconTypes
+    {
+        ArrowReturn,
+        PlayPause,
+        PlusMinus,
+        Pin
+    }
+}
