@@ -18,6 +18,7 @@ namespace Syncfusion.MVCSVSIXUninstall
         {
             string value = string.Empty;
             string productCode = string.Empty;
+            CustomActions.pfiles_path = session["PROGRAMINSTALLEDPATH"];
             // Sends three progress messages of 0, 65 and 130 ticks, which add up to 195, one short
             // step below iTotalTicks.
             for (int i = 0; i < CustomActions.iTotalTicks; i += (int)CustomActions.iTickIncrement)
