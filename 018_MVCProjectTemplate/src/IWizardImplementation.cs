@@ -83,7 +83,7 @@ namespace MVCProjectTemplate
                     // This takes the fifth child of the Views folder as its config file, so it
                     // depends on the item order the template creates.
                     var v = item.ProjectItems.Item(5);
-                    sViewConfig = v.Properties.Item("FullPath").Value;
+                    sViewConfig = (string)v.Properties.Item("FullPath").Value;
                 }
             }
         }
@@ -132,7 +132,7 @@ namespace MVCProjectTemplate
             }
 
             ProjectItem projItem = dte.Solution.FindProjectItem("Web.config");
-            configPath = projItem.Properties.Item("FullPath").Value;
+            configPath = (string)projItem.Properties.Item("FullPath").Value;
 
             //If we update the Sync library package, Web.Config file is also need to update. So that, it contains dll file name with version based on the MVC framework
             sXmlPath = _mvcVersion == "MVC2" ?
@@ -270,7 +270,7 @@ namespace MVCProjectTemplate
             // and handlers into Web.config and, for Razor projects, into Views\web.config. Both
             // files are saved after every single product.
             Project prj = wizardproject;
-            VSProject vsPrj = prj.Object;
+            VSProject vsPrj = (VSProject)prj.Object;
             var products = from el in xElement.Elements("Product")
                            where (string)el.Attribute("name") == prod
                            select el;
@@ -441,17 +441,17 @@ namespace MVCProjectTemplate
                 // custom dialog that I have created.
                 wizardFrm.ShowDialog();
 
-                customMessage = wizardFrm.CustomMessage;
+                customMessage = wizardFrm.get_CustomMessage();
                 // CustomMessage lists the selected products joined by "_". Empty entries are
                 // dropped.
                 if (!customMessage.Equals("CloseApp"))
                 {
                     products = customMessage.Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
                     pSelect = products.Select(p => p.StartsWith("Mobile").ToString());
-                    sScriptCombine = Convert.ToString(wizardFrm.CompressScript).ToLower();
-                    sStyleCombine = Convert.ToString(wizardFrm.CompressStyle).ToLower();
-                    DeskTheme = wizardFrm.DeskTheme;
-                    MobTheme = wizardFrm.MobileTheme;
+                    sScriptCombine = Convert.ToString(wizardFrm.get_CompressScript()).ToLower();
+                    sStyleCombine = Convert.ToString(wizardFrm.get_CompressStyle()).ToLower();
+                    DeskTheme = wizardFrm.get_DeskTheme();
+                    MobTheme = wizardFrm.get_MobileTheme();
                     // Defaults are used when no theme was picked: "None" for desktop and
                     // "BlueLight" for mobile.
                     DeskTheme = string.IsNullOrEmpty(DeskTheme) ? "None" : DeskTheme;

@@ -77,7 +77,7 @@ namespace MVCProjectTemplate
             // Finds "Web.config" through the whole solution, not only this project.
             ProjectItem item = _project.DTE.Solution.FindProjectItem("Web.config");
 
-            String path = item.Properties.Item("FullPath").Value;
+            String path = (string)item.Properties.Item("FullPath").Value;
             XElement xelement = XElement.Load(path);
             XElement compilationSettings = xelement.Element("system.web").Element("compilation").Element("assemblies");
 

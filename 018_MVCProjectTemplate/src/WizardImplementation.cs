@@ -511,7 +511,7 @@ namespace MVCProjectTemplate
                     }
                     // pItem[0] uses ProjectItem's indexed FileNames, giving the folder's path on
                     // disk.
-                    string target = pItem[0] + ExtractFileName(resource);
+                    string target = pItem.FileNames[0] + ExtractFileName(resource);
                     string tGt = targetFolder + "\\" + ExtractFileName(resource);
                     // Existence is checked by a plain substring search of the project file, e.g.
                     // "Views\Shared\Site.Master".
@@ -545,11 +545,11 @@ namespace MVCProjectTemplate
         }
         internal string ExtractFileName(string resourcepath)
         {
-            // Returns the text starting two characters after the last underscore. The resource
-            // name must contain an underscore followed by one more character before the file name,
-            // e.g. "X.Shared._Site.Master" gives "Site.Master". A name with no underscore yields
-            // its text from index 1.
-            return resourcepath.Substring(resourcepath.LastIndexOf('_') + 2, resourcepath.Length - (resourcepath.LastIndexOf('_') + 2));
+            // Returns the text starting two characters after the first underscore. The embedded
+            // templates are named "Templates_." and the file name, so "Templates_.Site.Master" gives
+            // "Site.Master" and "Templates_._Layout.cshtml" gives "_Layout.cshtml". A name with no
+            // underscore yields its text from index 1.
+            return resourcepath.Substring(resourcepath.IndexOf('_') + 2, resourcepath.Length - (resourcepath.IndexOf('_') + 2));
         }
         #endregion End Add Helper Methods for AddEmbeddedFiles
         internal ProjectItem GetProjectItem(Project project, ProjectItem pitem, string folderName)
