@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using System.Collections;
 using Syncfusion.Linq;
-using Syncfusion.JavaScript;
 using Syncfusion.Mobile.Shared.MVC.Html;
 using Syncfusion.Mobile.Tools.Mvc;
 namespace Syncfusion.Mobile.Shared.MVC

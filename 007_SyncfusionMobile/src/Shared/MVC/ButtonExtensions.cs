@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using Syncfusion.JavaScript;
 using Syncfusion.Mobile.Shared.MVC;
-using Syncfusion.Mobile.Shared.MVC.Helpers;
 using Syncfusion.Mobile.Shared.MVC.Html;
-using Syncfusion.Javascript;
 using System.Web.Routing;
 
 

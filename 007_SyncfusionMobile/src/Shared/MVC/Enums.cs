@@ -12,7 +12,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         Android,
         Normal,
         IOS,
-        Windows
+        Windows, auto, android13, ios13, windowsphone
     };
 
     public enum DeviceMode
@@ -25,7 +25,7 @@ namespace Syncfusion.Mobile.Shared.MVC
     public enum AndroidTheme
     {
         Dark,
-        Light
+        Light, gingerbread13
     }
 
     public enum IOSTheme
@@ -54,7 +54,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         BlueLight,
         Spinach,
         MetroBlue,
-        DarkNight
+        DarkNight, BlackBlueBerry, HTMLCOMMON, Default, Sunset
     }
 
     public enum MobStyle

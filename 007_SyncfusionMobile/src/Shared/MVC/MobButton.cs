@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using Syncfusion.JavaScript;
 using Syncfusion.Mobile.Shared.MVC.Html;
 
 namespace Syncfusion.Mobile.Shared.MVC

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Mvc.Html;
 using System.Web.UI;
-using Syncfusion.JavaScript;
-using Syncfusion.Javascript;
 using Syncfusion.Mobile.Shared.MVC.Html;
 
 namespace Syncfusion.Mobile.Shared.MVC

@@ -37,7 +37,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         public MobDatePickerLocalizationString(string resourcePath, CultureInfo culture) : base(resourcePath, "MobDatePickerResource", culture)
         {
             // Set after the base constructor runs, so the base constructor does not see this path.
-            this.DefaultPath = "Syncfusion.Mobile.Shared.MVC.DatePicker.Resources.";
+            this.DefaultPath = "Syncfusion.Mobile.Shared.MVC.DatePicker.Resource.";
         }
 
         #endregion

@@ -193,7 +193,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// Initializes a new instance of the Brush class with the specified color stop and color. 
         /// </summary>
         /// <param name="colorInfo">Color and its offset</param>
-        public Brush(ColorInfo[] colorInfo)
+        public Brush(params ColorInfo[] colorInfo)
         {
             // The array reference is stored, not copied. The theme brushes below are static and
             // shared, so a model holding one of them and editing its ColorInfo entries changes

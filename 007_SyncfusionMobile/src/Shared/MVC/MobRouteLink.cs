@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.Mvc;
 using System.Web.Routing;
 using Syncfusion.Mobile.Shared.MVC.Html;
-using Syncfusion.Mobile.Shared.MVC.Base;
 using System.Web.Mvc.Html;
 
 namespace Syncfusion.Mobile.Shared.MVC

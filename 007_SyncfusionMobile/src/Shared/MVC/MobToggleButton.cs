@@ -1,4 +1,3 @@
-using Syncfusion.Mobile.Shared.MVC.Base;
 using Syncfusion.Mobile.Shared.MVC.Html;
 using System;
 using System.Collections.Generic;

@@ -71,7 +71,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
             set { this.primaryKeyValue = value; }
         }
 
-        public object LinkAttributes
+        public IDictionary<string, object> LinkAttributes
         {
             get
             {
@@ -104,7 +104,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         }
 
 
-        public object ImageAttributes
+        public IDictionary<string, object> ImageAttributes
         {
             get
             {
@@ -122,7 +122,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
             set { this.spriteCSS = value; }
         }
 
-        public object HtmlAttributes
+        public IDictionary<string, object> HtmlAttributes
         {
             get
             {

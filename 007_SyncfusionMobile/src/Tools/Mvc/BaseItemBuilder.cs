@@ -73,7 +73,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// </summary>
         public TBuilder ImageAttributes(object htmlAttributes)
         {
-            item.ImageAttributes = htmlAttributes;
+            item.ImageAttributes = new System.Web.Routing.RouteValueDictionary(htmlAttributes);
             return this as TBuilder;
         }
 
@@ -82,7 +82,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// </summary>
         public TBuilder HtmlAttributes(object htmlAttributes)
         {
-            item.HtmlAttributes = htmlAttributes;
+            item.HtmlAttributes = new System.Web.Routing.RouteValueDictionary(htmlAttributes);
             return this as TBuilder;
         }
 
@@ -91,7 +91,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// </summary>
         public TBuilder LinkAttributes(object htmlAttributes)
         {
-            item.LinkAttributes = htmlAttributes;
+            item.LinkAttributes = new System.Web.Routing.RouteValueDictionary(htmlAttributes);
             return this as TBuilder;
         }
 

@@ -8,7 +8,6 @@ using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
 using System.Web.Routing;
 using System.Web.UI;
-using Syncfusion.Linq.Base;
 
 namespace Syncfusion.Mobile.Tools.Mvc
 {

@@ -6,7 +6,6 @@ using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
 using System.Web;
 using System.Web.UI;
-using Syncfusion.Linq.Base;
 using Syncfusion.Mobile.Tools.Mvc;
 
 namespace Syncfusion.Mobile.Tools.Mvc

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
-using Syncfusion.JavaScript;
-using Syncfusion.JavaScript.Utils;
 
 namespace Syncfusion.Mobile.Tools.Mvc
 {

@@ -31,6 +31,6 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// <summary>
         /// Specifies the Option Style
         /// </summary>
-        Option
+        Option, StaticIcon
     }
 }

@@ -1,12 +1,8 @@
 using System.ComponentModel.DataAnnotations;
-using Syncfusion.JavaScript;
-using Syncfusion.JavaScript.DataSources;
-using Syncfusion.JavaScript.Web;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Syncfusion.JavaScript.Utils;
 using Syncfusion.Mobile.Shared.MVC;
 using Syncfusion.Mobile.Shared.MVC.Html;
 

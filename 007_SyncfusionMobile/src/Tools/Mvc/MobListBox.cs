@@ -11,7 +11,6 @@ namespace Syncfusion.Mobile.Tools.Mvc
 {
     using Shared.MVC;
     using Shared.MVC.Html;
-    using Linq.Dynamic;
     using System.Collections;
     using System.Data;
     using System.Web.Caching;

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using System.Web.UI;
-using Syncfusion.Linq.Base;
 using Syncfusion.Mobile.Shared.MVC;
 using System.Web.Script.Serialization;
 

@@ -1,5 +1,4 @@
 using Syncfusion.Mobile.Shared.MVC;
-using Syncfusion.Mobile.Shared.MVC.Utils;
 
 namespace Syncfusion.Mobile.Tools.Mvc
 {

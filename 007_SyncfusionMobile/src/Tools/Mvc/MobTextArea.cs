@@ -1,6 +1,5 @@
 using Syncfusion.Mobile.Shared.MVC;
 using Syncfusion.Mobile.Shared.MVC.Html;
-using Syncfusion.Mobile.Shared.MVC.Localization;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -56,13 +56,13 @@ namespace Syncfusion.Mobile.Tools.Mvc
             get
             {
                 if (_timeFormat == null)
-                    _timeFormat = (this.HourMode == HourMode.Twelve) ? "hh:mm t" : "HH:MM";
+                    _timeFormat = (this.HourMode == HourMode.Hours12) ? "hh:mm t" : "HH:MM";
                 return _timeFormat;
             }
             set
             {
                 if (value == null)
-                    value = (this.HourMode == HourMode.Twelve) ? "hh:mm t" : "HH:MM";
+                    value = (this.HourMode == HourMode.Hours12) ? "hh:mm t" : "HH:MM";
                 _timeFormat = value;
             }
         }
@@ -150,13 +150,13 @@ namespace Syncfusion.Mobile.Tools.Mvc
             get
             {
                 if (_maxTime == 0)
-                    _maxTime = (this.HourMode == HourMode.Twelve) ? 12 : 23;
+                    _maxTime = (this.HourMode == HourMode.Hours12) ? 12 : 23;
                 return _maxTime;
             }
             set
             {
                 if (value == 0)
-                    value = (this.HourMode == HourMode.Twelve) ? 12 : 23;
+                    value = (this.HourMode == HourMode.Hours12) ? 12 : 23;
                 _maxTime = value;
             }
         }

@@ -7,7 +7,6 @@ using System.Web.Mvc;
 using System.Web.UI;
 using System.Globalization;
 using Syncfusion.Mobile.Shared.MVC.Html;
-using Syncfusion.Mobile.Shared.MVC.Services;
 using Syncfusion.Mobile.Shared.MVC;
 
 namespace Syncfusion.Mobile.Tools.Mvc

@@ -1,5 +1,4 @@
 using Syncfusion.Mobile.Shared.MVC;
-using Syncfusion.Mobile.Shared.MVC.Services;
 using System;
 using System.Collections.Generic;
 using System.Web;
