@@ -1,0 +1,89 @@
+namespace MobileControls.Tests
+{
+    using System.Collections.Generic;
+    using System.Collections.Specialized;
+    using System.Linq;
+    using System.Web.Mvc;
+    using Syncfusion.Mobile.Shared.MVC;
+    using Syncfusion.Mobile.Tools.Mvc;
+    using Xunit;
+
+    /// <summary>
+    /// The controller actions that answer the list box's and the auto-complete box's requests,
+    /// run as MVC runs an action's result.
+    /// </summary>
+    public class ActionTests
+    {
+        public class City
+        {
+            public string Text { get; set; }
+        }
+
+        private static readonly string[] Countries = { "Bahrain", "Cuba", "Bangladesh", "Japan", "Andorra", "Bahamas", "Bhutan" };
+
+        private static string ListBoxRequest(string requestArgs, string clientObject, ActionResult result)
+        {
+            var view = new Views();
+            view.Request.QueryString["ListBoxRequestParams"] = requestArgs;
+            view.Request.QueryString["ClientObject"] = clientObject;
+            result.ExecuteResult(view.Controller);
+            return view.Context.Response.Output.ToString();
+        }
+
+        private static string AutoCompleteRequest(string clientObject, bool json)
+        {
+            var view = new Views(form: new NameValueCollection { { "ClientObject", clientObject } });
+            var countries = Countries.Select(c => new City { Text = c }).ToList();
+            System.Action<AutoCompleteDataBindingFactory<AutoCompleteItem>> bind = d => d.MapTo<City>(b => b.ItemDataBound((item, city) => item.Text = city.Text));
+            ActionResult result = json ? countries.AutoCompleteJSONAction<City>(bind) : countries.AutoCompleteHtmlAction<City>(bind);
+            result.ExecuteResult(view.Controller);
+            return view.Context.Response.Output.ToString();
+        }
+
+        [Fact]
+        public void ListBoxHtmlActionSortsTheItemsByText()
+        {
+            var cities = new List<City> { new City { Text = "Oslo" }, new City { Text = "Rome" }, new City { Text = "Bern" } };
+            ActionResult result = cities.ListBoxHtmlAction<City>(d => d.MapTo<City>(b => b.ItemDataBound((item, city) => item.Text = city.Text)));
+
+            string html = ListBoxRequest(
+                "{\"RequestType\":1,\"EnableSorting\":true,\"ID\":\"cities\"}",
+                "{\"AllowSorting\":true,\"SortColumn\":\"Text\",\"SortDirection\":\"Descending\",\"ClickedItem\":\"1\",\"ListItemStyle\":\"Normal\",\"sortDetails\":\"\"}",
+                result);
+
+            Assert.StartsWith("<li ", html);
+            Assert.EndsWith("</li>", html);
+            int rome = html.IndexOf(">Rome<"), oslo = html.IndexOf(">Oslo<"), bern = html.IndexOf(">Bern<");
+            Assert.True(0 < rome && rome < oslo && oslo < bern, html);
+        }
+
+        [Fact]
+        public void ListBoxJsonActionAnswersWithTheRequestedPage()
+        {
+            var cities = new[] { "A", "B", "C", "D", "E" }.Select(t => new City { Text = t }).ToList();
+            ActionResult result = cities.ListBoxJsonAction<City>(new ListBoxParams { CollectionCount = 2, CollectionSize = 2 });
+
+            string json = ListBoxRequest("{\"RequestType\":2,\"EnableSorting\":false}", "{}", result);
+
+            Assert.Equal("{\"JSONdata\":[{\"Text\":\"C\"},{\"Text\":\"D\"}]}", json);
+        }
+
+        [Fact]
+        public void AutoCompleteHtmlActionSuggestsWhatStartsWithTheQueryInAnyCase()
+        {
+            string json = AutoCompleteRequest("{\"ListSize\":5,\"RightToLeft\":false,\"FilterType\":\"startswith\",\"DataFetch\":0,\"ActionMode\":\"server\",\"CaseSensitive\":false,\"QueryString\":\"ba\",\"ID\":\"country\",\"RenderMode\":\"Normal\",\"AutoFormat\":\"DarkNight\",\"AndroidMode\":\"dark\"}", false);
+
+            string[] answer = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<string[]>(json);
+            Assert.Equal("[\"Bahamas\",\"Bahrain\",\"Bangladesh\"]", answer[1]);
+            Assert.StartsWith("<div id=\"country_suggestion\" class=\"sf-state-default ac_sl darknight\"><div class=\"ac-scroll-wrapper\" id=\"country_scroller\"><ul class=\"sf-clearall sf_ac_sl\"><li id=\"Bahamas\"><div class=\"suggestion_div suggestion_text\"><span class=\"suggestion_text sf-font-normal sf-remove-shadow\">Bahamas</span></div></li>", answer[0]);
+        }
+
+        [Fact]
+        public void AutoCompleteJsonActionFiltersByContainsWithCase()
+        {
+            string json = AutoCompleteRequest("{\"ListSize\":5,\"RightToLeft\":false,\"FilterType\":\"contains\",\"DataFetch\":0,\"ActionMode\":\"client\",\"CaseSensitive\":true,\"QueryString\":\"an\"}", true);
+
+            Assert.Equal("{\"JSONdata\":[{\"Text\":\"Bangladesh\",\"ImageUrl\":\"\"},{\"Text\":\"Bhutan\",\"ImageUrl\":\"\"},{\"Text\":\"Japan\",\"ImageUrl\":\"\"}]}", json);
+        }
+    }
+}
