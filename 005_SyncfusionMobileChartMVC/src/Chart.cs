@@ -204,7 +204,7 @@ namespace Syncfusion.Mobile.Chart.MVC
             }
             
             string axes = JCC.SerilaizeObject(Model.Axes);
-            scriptDescriptor.AddProperty("axes", serializer.Deserialize(CamelCaseJsonConvertor.ConvertToCamelCase(axes), typeof(object)));
+            scriptDescriptor.AddProperty("axes", Model.Axes == null ? null : serializer.Deserialize(CamelCaseJsonConvertor.ConvertToCamelCase(axes), typeof(object)));
            
             string primaryxAxis = JCC.SerilaizeObject(Model.PrimaryXAxis);
             scriptDescriptor.AddProperty("primaryXAxis", serializer.Deserialize(CamelCaseJsonConvertor.ConvertToCamelCase(primaryxAxis), typeof(object)));

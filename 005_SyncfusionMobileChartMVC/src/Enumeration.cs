@@ -150,7 +150,7 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <summary>
         /// Specifies the Range Type as Set.
         /// </summary>
-        Set
+        Set, Custom
     }
 
     /// <summary>
@@ -312,7 +312,7 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <summary>
         /// Specifies the Marker Shape as Image.
         /// </summary>
-        Image
+        Image, Square
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <summary>
         /// Specifies the value as DateTime.
         /// </summary>
-        DateTime
+        DateTime, Numeric
     }
 
     /// <summary>

@@ -92,7 +92,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
             // The scales property is added only when Scales is non-null. The serialization above
             // still reads Model.Scales before this check runs.
             if (Model.Scales != null)
-                dialScript.AddProperty("scales", jsSerializer.Deserialize(value.ConvertToCamelCase(), typeof(object)));
+                dialScript.AddProperty("scales", jsSerializer.Deserialize(CamelCaseJsonConvertor.ConvertToCamelCase(value), typeof(object)));
             // ToString on a numeric value is never empty, so height and width are always emitted.
             if (!string.IsNullOrEmpty(Model.Height.ToString()))
                 dialScript.AddProperty("height", Model.Height.ToString());

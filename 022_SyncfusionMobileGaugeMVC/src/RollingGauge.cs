@@ -1,7 +1,6 @@
 using System.Web;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using Syncfusion.Mobile.Shared.MVC.Extensions;
 
 namespace Syncfusion.Mobile.Gauge.MVC
 {

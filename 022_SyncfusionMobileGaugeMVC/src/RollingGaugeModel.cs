@@ -494,10 +494,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
             // ColorTranslator.FromHtml parses an HTML colour string. A string it cannot parse
             // throws here.
             this.SegmentBackground = System.Drawing.ColorTranslator.FromHtml(GaugeDefaults.segmentBackground[(int)Skin]);
-            // segmentBorder is indexed one lower than the other tables, so its entries are offset
-            // by one from the skin value. A skin whose numeric value is 0 gives index -1 and
-            // throws.
-            this.SegmentBorderGradient = GaugeDefaults.segmentBorder[(int)Skin - 1];
+            this.SegmentBorderGradient = GaugeDefaults.segmentBorder[(int)Skin];
             this.SegmentColor = System.Drawing.ColorTranslator.FromHtml(GaugeDefaults.segmentColor[(int)Skin]);
 
         }

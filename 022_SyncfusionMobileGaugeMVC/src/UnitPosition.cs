@@ -1,7 +1,6 @@
 using System.Web.Mvc;
 using System.Web;
 using Syncfusion.Mobile.Shared.MVC;
-using Syncfusion.Mobile.Shared.MVC.Extensions;
 using Syncfusion.Mobile.Shared.MVC.Html;
 
 

@@ -6,6 +6,7 @@ namespace MobileControls.Tests
     using System.Web.Mvc;
     using Syncfusion.Mobile.Shared.MVC;
     using Syncfusion.Mobile.Tools.Mvc;
+    using TestSupport;
     using Xunit;
 
     /// <summary>

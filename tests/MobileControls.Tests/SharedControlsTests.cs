@@ -4,6 +4,7 @@ namespace MobileControls.Tests
     using System.Collections.Generic;
     using System.Web.Mvc.Ajax;
     using Syncfusion.Mobile.Shared.MVC;
+    using TestSupport;
     using Xunit;
 
     /// <summary>

@@ -3,6 +3,7 @@ namespace MobileControls.Tests
     using System;
     using Syncfusion.Mobile.Shared.MVC;
     using Syncfusion.Mobile.Tools.Mvc;
+    using TestSupport;
     using Xunit;
 
     /// <summary>

@@ -1,4 +1,4 @@
-namespace MobileControls.Tests
+namespace TestSupport
 {
     using System.Collections;
     using System.Collections.Specialized;
