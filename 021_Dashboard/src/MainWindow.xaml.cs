@@ -502,8 +502,8 @@ namespace Dashboard
                                 {
                                     var localSamples1 = new System.Windows.Controls.MenuItem { Header = runLocalSamplesWin8, Cursor = Cursors.Hand, ItemContainerStyle = source["FirstLevelMenuItem"] as Style };
                                     localSamples1.Click += new RoutedEventHandler(menuItem_Click);
-                                    Link link1 = platform.UtilityLink.Link;
-                                    SetToolTipForMenuItem(localSamples1, link1.ToolTip);
+                                    Link utilityLink = platform.UtilityLink.Link;
+                                    SetToolTipForMenuItem(localSamples1, utilityLink.ToolTip);
                                     platformMenu.Items.Add(localSamples1);
                                 }
                             }
