@@ -136,14 +136,33 @@ namespace CustomActions.Tests
         }
 
         [Fact]
-        public void RunWebConfigSwitcherRunsTheToolInItsFolderAndLogsSuccess()
+        public void RunWebConfigSwitcherRunsWebConfigSwitcherInItsFolderAndLogsSuccess()
         {
             using (var box = new Sandbox())
             {
-                Script(box, "studio/Utilities/WebConfigSwitcher/WebConfigSwitcher.exe", "pwd >> \"$STUB_CALLS\"");
-                Run(box, "SyncfusionWebConfigSwitcher", "RunWebConfigSwitcher", null, Studio(box));
+                // Part 004 as the installer lays it out, with the library it runs on and its ConfigLocation.xml.
+                foreach (string file in new[] { "WebConfigSwitcher.exe", "StartSampleBrowserMobileWeb.exe", "ConfigLocation.xml" })
+                {
+                    File.Copy(Bin + file, box.Dir("studio/Utilities/WebConfigSwitcher") + "/" + file);
+                }
 
-                Assert.Equal(new[] { box.Root + "/studio/Utilities/WebConfigSwitcher" }, box.CallLines());
+                string sample = box.Dir("samples/Mobile Web/MVC/Mobile") + "/";
+                box.File("samples/Mobile Web/MVC/Mobile/Web_2012.config", "<configuration><appSettings><add key=\"FrameWork\" value=\"4.0\" /></appSettings></configuration>");
+                box.Dir("samples/Common/Data/MVC/SampleBrowser");
+                string framework = box.Dir("windows/Microsoft.NET/Framework/v4.0.30319") + "/";
+                box.Tool("aspnet_regiis.exe", framework);
+                box.SetValue("LocalMachine", @"SOFTWARE\Syncfusion\Essential Suite\SamplesFolder\" + Version, "", box.Root + "/samples/");
+                box.SetValue("LocalMachine", @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Install", "1");
+                box.SetValue("LocalMachine", @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Release", "378389");
+                box.SetValue("LocalMachine", @"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full", "Version", "4.5.50709");
+                box.SetValue("LocalMachine", @"SOFTWARE\Microsoft\MSBuild\ToolsVersions\4.0", "MSBuildToolsPath", framework);
+                // The action names the exe with backslashes, from which Mono takes no folder to look
+                // for the exe's library in: MONO_PATH names it.
+                var env = new Dictionary<string, string> { { "windir", box.Root + "/windows" }, { "MONO_PATH", box.Root + "/studio/Utilities/WebConfigSwitcher" } };
+                Run(box, "SyncfusionWebConfigSwitcher", "RunWebConfigSwitcher", env, Studio(box));
+
+                Assert.Contains("value=\"4.5\"", File.ReadAllText(sample + "Web.config"));
+                Assert.Equal(new[] { "aspnet_regiis.exe -i", "aspnet_regiis.exe -iru" }, box.CallLines());
                 Assert.Equal(new[] { "Success" }, LogStatus(box, "WebConfig Switcher"));
             }
         }
