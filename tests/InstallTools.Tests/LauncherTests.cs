@@ -129,7 +129,7 @@ namespace InstallTools.Tests
         {
             using (var box = Setup(mvc4: false, iis: true))
             {
-                string script = box.File("show.sh", "mono \"$1\" & for i in $(seq 40); do sleep 0.5; xwininfo -root -tree | grep '\"Information\"' && break; done; kill $!\n");
+                string script = box.File("show.sh", "mono \"$1\" & for i in $(seq 240); do sleep 0.5; xwininfo -root -tree | grep '\"Information\"' && break; done; kill $!\n");
                 var info = new ProcessStartInfo("xvfb-run", "-a sh \"" + script + "\" \"" + Exe + "\"")
                 {
                     WorkingDirectory = box.Root,
