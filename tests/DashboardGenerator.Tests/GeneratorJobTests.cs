@@ -16,7 +16,7 @@ namespace DashboardGenerator.Tests
 
         /// <summary>
         /// The generator over a studio with the ASP.NET MVC and Mobile MVC sample browsers, the
-        /// Windows Phone samples and the XlsIO code generator, with ASP.NET MVC registered: the
+        /// Windows Phone samples and the spreadsheet code generator tool, with ASP.NET MVC registered: the
         /// Dashboard.xml it writes in its current folder reads back as the dashboard reads it.
         /// </summary>
         [Fact]
