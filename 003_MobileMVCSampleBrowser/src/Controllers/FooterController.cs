@@ -17,7 +17,7 @@ namespace MobileMvcSampleBrowser.Controllers
         [HttpPost]
         public ActionResult Footer(MobFooterModel model)
         {
-            return View();
+            return PartialView();
         }	
     }
 }
