@@ -13,17 +13,31 @@ namespace Syncfusion.Mobile.Shared.MVC
     /// </summary>
     public class EnumStringConverter : JavaScriptConverter
     {
+        /// <summary>
+        /// The enums found, and how many assemblies were loaded when they were looked for: every
+        /// serializer registers this converter, so the search runs again only once more are loaded.
+        /// </summary>
+        private static Tuple<int, List<Type>> enums = Tuple.Create(0, new List<Type>());
+
         public override IEnumerable<Type> SupportedTypes
         {
             get
             {
-                Assembly own = typeof(EnumStringConverter).Assembly;
-                string ownName = own.GetName().Name;
-                return AppDomain.CurrentDomain.GetAssemblies()
-                    .Where(a => a == own || a.GetReferencedAssemblies().Any(r => r.Name == ownName))
-                    .SelectMany(a => a.GetTypes())
-                    .Where(t => t.IsEnum)
-                    .ToList();
+                Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
+                Tuple<int, List<Type>> found = enums;
+                if (found.Item1 != assemblies.Length)
+                {
+                    Assembly own = typeof(EnumStringConverter).Assembly;
+                    string ownName = own.GetName().Name;
+                    found = Tuple.Create(assemblies.Length, assemblies
+                        .Where(a => a == own || a.GetReferencedAssemblies().Any(r => r.Name == ownName))
+                        .SelectMany(a => a.GetTypes())
+                        .Where(t => t.IsEnum)
+                        .ToList());
+                    enums = found;
+                }
+
+                return found.Item2;
             }
         }
 
