@@ -150,7 +150,11 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <summary>
         /// Specifies the Range Type as Set.
         /// </summary>
-        Set, Custom
+        Set,
+        /// <summary>
+        /// Specifies the Range Type as Custom.
+        /// </summary>
+        Custom
     }
 
     /// <summary>
@@ -312,7 +316,11 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <summary>
         /// Specifies the Marker Shape as Image.
         /// </summary>
-        Image, Square
+        Image,
+        /// <summary>
+        /// Specifies the Marker Shape as Square.
+        /// </summary>
+        Square
     }
 
     /// <summary>

@@ -15,7 +15,11 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <summary>
         /// Specifies the value as DateTime.
         /// </summary>
-        DateTime, Numeric
+        DateTime,
+        /// <summary>
+        /// Specifies the value as Numeric.
+        /// </summary>
+        Numeric
     }
 
     /// <summary>

@@ -509,7 +509,7 @@ namespace MVCProjectTemplate
                         // that folder and not at the project root.
                         _projectItems = _projectItems.Item(p).ProjectItems;
                     }
-                    // pItem[0] uses ProjectItem's indexed FileNames, giving the folder's path on
+                    // FileNames[0], ProjectItem's indexed FileNames, gives the folder's path on
                     // disk.
                     string target = pItem.FileNames[0] + ExtractFileName(resource);
                     string tGt = targetFolder + "\\" + ExtractFileName(resource);

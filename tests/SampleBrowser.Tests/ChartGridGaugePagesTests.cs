@@ -68,13 +68,18 @@ namespace SampleBrowser.Tests
         [Fact]
         public void GaugePagesDrawTheirGauges()
         {
-            Pages("Gauge", "mCircularGauge", "CircularGauge", "Speedometer", "CpuMeter", "Clock");
-            Pages("Gauge", "mLinearGauge", "LinearGauge", "Thermometer", "LinearAppearance");
+            string[] circular = Pages("Gauge", "mCircularGauge", "CircularGauge", "Speedometer", "CpuMeter", "Clock");
+            string[] linear = Pages("Gauge", "mLinearGauge", "LinearGauge", "Thermometer", "LinearAppearance");
             string[] digital = Pages("Gauge", "mDigitalGauge", "DigitalGauge", "DigitalAppearance");
             string[] rolling = Pages("Gauge", "mRollingGauge", "RollingGauge", "RollingAppearance");
 
             Assert.Contains("\"value\":\"123456\"", digital[0]);
             Assert.Contains("\"value\":\"123456\"", rolling[0]);
+            // The custom labels are sent visible, the thermometer's beside its scale, and the rolling
+            // gauge's value within its range.
+            Assert.Contains("\"opacity\":1,\"labelValue\":\"km/h\"", circular[1]);
+            Assert.Contains("\"opacity\":1,\"labelValue\":\"°C\",\"textAngle\":0,\"location\":{\"isEmpty\":false,\"x\":60,\"y\":10}", linear[1]);
+            Assert.Contains("\"maxValue\":99999,", rolling[1]);
             // The dark skin's frame colours.
             Assert.Contains("\"frameGradientBorder\":[{\"ColorStop\":0.02,\"Color\":{\"R\":81,\"G\":81,\"B\":81,", rolling[1]);
         }

@@ -12,7 +12,11 @@ namespace Syncfusion.Mobile.Shared.MVC
         Android,
         Normal,
         IOS,
-        Windows, auto, android13, ios13, windowsphone
+        Windows,
+        auto,
+        android13,
+        ios13,
+        windowsphone
     };
 
     public enum DeviceMode
@@ -25,7 +29,8 @@ namespace Syncfusion.Mobile.Shared.MVC
     public enum AndroidTheme
     {
         Dark,
-        Light, gingerbread13
+        Light,
+        gingerbread13
     }
 
     public enum IOSTheme
@@ -54,7 +59,11 @@ namespace Syncfusion.Mobile.Shared.MVC
         BlueLight,
         Spinach,
         MetroBlue,
-        DarkNight, BlackBlueBerry, HTMLCOMMON, Default, Sunset
+        DarkNight,
+        BlackBlueBerry,
+        HTMLCOMMON,
+        Default,
+        Sunset
     }
 
     public enum MobStyle

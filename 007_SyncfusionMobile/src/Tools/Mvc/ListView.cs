@@ -31,6 +31,10 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// <summary>
         /// Specifies the Option Style
         /// </summary>
-        Option, StaticIcon
+        Option,
+        /// <summary>
+        /// Specifies the StaticIcon Style
+        /// </summary>
+        StaticIcon
     }
 }
