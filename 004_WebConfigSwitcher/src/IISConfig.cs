@@ -140,13 +140,17 @@ namespace WebConfigSwitcher
             }
             if (platform.ToLower().Equals("mobile") || platform == string.Empty)
             {
-                // This deletes the shared pool that ConfigIIS assigns to every MVC sample app and
-                // to the mobile app. Removing "mobile" alone therefore also removes the pool under
-                // which MVC samples were registered.
+                // The shared pool that ConfigIIS assigns to every MVC sample app and to the mobile
+                // app is deleted here only when every platform is removed. Removing "mobile" alone
+                // leaves the pool for the MVC samples.
                 string[] arrProcess4 = { "delete apppool \"syncfusion_samples\"", "delete app \"Default Web Site/sfmvcmobilesamplebrowser\"", "delete app \"Default Web Site/sfmvcmobiledesksamplebrowser\"" };
 
                 foreach (string argument in arrProcess4)
                 {
+                    if (platform != string.Empty && argument == "delete apppool \"syncfusion_samples\"")
+                    {
+                        continue;
+                    }
                     ProcessCall(argument);
                 }
             }
@@ -368,13 +372,13 @@ namespace WebConfigSwitcher
                     }
                 }
 
-                if (platform.ToLower().Equals("mvc") || platform == string.Empty)
+                if (platform.ToLower().Equals("mvc") || platform.ToLower().Equals("mobile") || platform == string.Empty)
                 {
                     // The shared MVC pool is created when any MVC sample folder, or the mobile
                     // folder, is present, because the mobile app is attached to this same pool.
-                    // PDF is not part of this test since it gets its own pool. The mobile flag is
-                    // set only for platform "mobile" or empty, and this block runs only for "mvc"
-                    // or empty, so with "mobile" alone this pool is not created in this call.
+                    // PDF is not part of this test since it gets its own pool. This block also runs
+                    // for "mobile", where only the mobile flag can be set, so the pool is created
+                    // for the mobile app as well.
                     if (chart_exists | document_exists | excel_exists | grid_exists | tools_exists | tools_exists | gauge_exists | schedule_exists | diagram_exists | pdfviewer_exists | mobile_exists | reportviewer_exists | ospgrid_exists | olapclient_exists | olapchart_exists | maps_exists | dashboardviewer_exists | barcode_exists)
                     {
                         ps = new Process();
@@ -1130,8 +1134,8 @@ namespace WebConfigSwitcher
                         ps = new Process();
                         ps.StartInfo.FileName = appCmdPath;
                         // This attaches the mobile app to the shared MVC pool by name. That pool
-                        // is created only in the MVC block above, so with platform "mobile" alone
-                        // it has to exist already from an earlier run.
+                        // is created in the MVC block above, which also runs for platform
+                        // "mobile".
                         ps.StartInfo.Arguments = "add app /site.name:\"Default Web Site\" /path:/sfmvcmobilesamplebrowser /physicalPath:\"" + path + "Mobile Web\\MVC\\Mobile\" /applicationPool:syncfusion_samples";
                         ps.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         ps.StartInfo.UseShellExecute = false;
@@ -1147,7 +1151,7 @@ namespace WebConfigSwitcher
             // no migrate config step, no Diagram app, and a Web PDF pool that runs as LocalSystem.
             if (vsversion.ToLower().Equals("vs2008"))
             {
-                if (platform.ToLower().Equals("mvc") || platform == string.Empty)
+                if (platform.ToLower().Equals("mvc") || platform.ToLower().Equals("mobile") || platform == string.Empty)
                 {
                     // This is the same pool test as in the vs2010 branch except that
                     // diagram_exists is not listed, matching the absence of a Diagram app in this
@@ -1763,8 +1767,8 @@ namespace WebConfigSwitcher
                     }
                 }
 
-                // This is the same mobile app as in the vs2010 branch, with the same dependence on
-                // the shared pool already existing.
+                // This is the same mobile app as in the vs2010 branch, on the shared pool created
+                // in the MVC block above.
                 if (platform.ToLower().Equals("mobile") || platform == string.Empty)
                 {
                     if (mobile_exists)
@@ -1845,14 +1849,15 @@ namespace WebConfigSwitcher
         {
             Process ps = new Process();
             // PROCESSOR_ARCHITECTURE is read from this process's own environment. A 32-bit process
-            // on 64-bit Windows sees "x86" here, so in that case the Framework64 copy is chosen.
-            // Any other value, such as "AMD64", selects the Framework folder. The comparison is
-            // exact and case-sensitive.
+            // on 64-bit Windows sees "x86" here but also has PROCESSOR_ARCHITEW6432 set, so that
+            // case and any other value, such as "AMD64", select the Framework64 copy. 32-bit
+            // Windows ("x86" alone), or no value at all, selects the Framework folder. The
+            // comparison is exact and case-sensitive.
             string archtecture=Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
             string windir=Environment.GetEnvironmentVariable("windir");
             string path=string.Empty;
             string arg = "-iru";
-            if (archtecture == "x86")
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432")) || (!string.IsNullOrEmpty(archtecture) && archtecture != "x86"))
             {
                 // Only the v4.0.30319 folder is targeted, in either framework tree.
                 path = windir + "\\Microsoft.NET\\Framework64\\v4.0.30319\\aspnet_regiis.exe"; 
