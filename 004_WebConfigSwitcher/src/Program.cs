@@ -431,7 +431,7 @@ namespace WebConfigSwitcher
             XmlDocument myDoc = new XmlDocument();
             myDoc.Load(configFilePath);
             bool changed = false;
-            foreach (XmlElement element in myDoc.DocumentElement)
+            foreach (XmlNode element in myDoc.DocumentElement)
             {
                 if (element.Name.Equals("appSettings"))
                 {
@@ -439,7 +439,7 @@ namespace WebConfigSwitcher
                     {
                         // The key is expected as the first attribute and the value as the second,
                         // as in add key="..." value="...".
-                        if (node.Attributes[0].Value.Equals("FrameWork"))
+                        if (node.Attributes != null && node.Attributes[0].Value.Equals("FrameWork"))
                         {
                             node.Attributes[1].Value = "4.5";
                             changed = true;
