@@ -239,8 +239,8 @@ namespace Syncfusion.Mobile.Shared.MVC
                                 }
                                 else
                                 {
-                                    datasourceText = items.Where(suggestion => suggestion.Text.ToLowerInvariant().Contains(clientObject["QueryString"].ToString())).OrderBy(suggestion => suggestion.Text).Select(suggestion => suggestion.Text).ToList();
-                                    datasourceImage = items.Where(suggestion => suggestion.Text.ToLowerInvariant().Contains(clientObject["QueryString"].ToString())).OrderBy(suggestion => suggestion.Text).Select(suggestion => suggestion.ImageUrl).ToList();
+                                    datasourceText = items.Where(suggestion => suggestion.Text.ToLowerInvariant().Contains(clientObject["QueryString"].ToString().ToLowerInvariant())).OrderBy(suggestion => suggestion.Text).Select(suggestion => suggestion.Text).ToList();
+                                    datasourceImage = items.Where(suggestion => suggestion.Text.ToLowerInvariant().Contains(clientObject["QueryString"].ToString().ToLowerInvariant())).OrderBy(suggestion => suggestion.Text).Select(suggestion => suggestion.ImageUrl).ToList();
                                 }
                             }
                             HtmlRenderAtServer(context, items, datasourceText, datasourceImage);
@@ -266,7 +266,7 @@ namespace Syncfusion.Mobile.Shared.MVC
                                 }
                                 else
                                 {
-                                    DataSource = items.Where(suggestion => suggestion.Text.ToLowerInvariant().Contains(clientObject["QueryString"].ToString())).OrderBy(suggestion => suggestion.Text).ToList();
+                                    DataSource = items.Where(suggestion => suggestion.Text.ToLowerInvariant().Contains(clientObject["QueryString"].ToString().ToLowerInvariant())).OrderBy(suggestion => suggestion.Text).ToList();
                                 }
                             }
                             jsonData.Add("JSONdata", DataSource);
