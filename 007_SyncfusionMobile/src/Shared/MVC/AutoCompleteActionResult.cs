@@ -148,9 +148,14 @@ namespace Syncfusion.Mobile.Shared.MVC
                                 }
                             }
                         }
+                        else
+                        {
+                            datasourceText = items.Select(suggestion => suggestion.Text).ToList();
+                            datasourceImage = items.Select(suggestion => suggestion.ImageUrl).ToList();
+                        }
                         if (datasourceText.Count() > 0)
                             if ((string)clientObject["ActionMode"] == "JSON")
-                                this.JSONResult(context, items);
+                                this.JSONResult(context, items.Where(suggestion => datasourceText.Contains(suggestion.Text)).ToList());
                             else
                                 this.HtmlRenderAtServer(context, items, datasourceText, datasourceImage);
                         break;
