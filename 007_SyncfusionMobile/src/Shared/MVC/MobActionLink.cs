@@ -131,7 +131,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <summary>
         /// Picks the ActionLink overload that needs the fewest inputs. The full protocol, host and
         /// fragment form is used only when all three are set and routeValue is not null. Without
-        /// route values the protocol, host, fragment and controller are dropped.
+        /// route values the protocol, host and fragment are dropped.
         /// </summary>
         public void link()
         {
@@ -149,7 +149,7 @@ namespace Syncfusion.Mobile.Shared.MVC
             }
             else
             {
-                Link = System.Web.Mvc.Html.LinkExtensions.ActionLink(htmlHelper, linkText, actionName, null, htmlAttributes);
+                Link = System.Web.Mvc.Html.LinkExtensions.ActionLink(htmlHelper, linkText, actionName, controllerName, (RouteValueDictionary)null, htmlAttributes);
             }
         }
         /// <summary>
@@ -162,14 +162,17 @@ namespace Syncfusion.Mobile.Shared.MVC
             // in normal mode.
             if (Model.RenderMode != RenderMode.Normal)
                 return RenderNativeControl();
-            // Dictionary.Add throws on a duplicate key. Rendering twice with the same
-            // htmlAttributes, or passing in a "class" or "data-role" key, fails here.
-            htmlAttributes.Add("data-rendermode", Model.RenderMode.ToString().ToLower());
+            // Existing keys are overwritten, except "class", where the caller's classes are kept
+            // after the button classes.
+            htmlAttributes["data-rendermode"] = Model.RenderMode.ToString().ToLower();
             // The skin name goes into the class in lowercase. For example, a skin named DarkNight
             // gives "sf-m-darknight".
-            htmlAttributes.Add("class", "sf-btn  sf-btn-corner-all sf-action-link sf-shadow sf-m-" + Model.AutoFormat.ToString().ToLower() + " sf-state-default sf-halink");
-            htmlAttributes.Add("data-role", "sf-m-actionlink");
-            htmlAttributes.Add("data-mode", "server");
+            string buttonClass = "sf-btn  sf-btn-corner-all sf-action-link sf-shadow sf-m-" + Model.AutoFormat.ToString().ToLower() + " sf-state-default sf-halink";
+            object existingClass;
+            htmlAttributes.TryGetValue("class", out existingClass);
+            htmlAttributes["class"] = existingClass == null ? buttonClass : (existingClass.ToString().Contains(buttonClass) ? existingClass.ToString() : buttonClass + " " + existingClass);
+            htmlAttributes["data-role"] = "sf-m-actionlink";
+            htmlAttributes["data-mode"] = "server";
             // Must run after the attributes are added, because ActionLink reads htmlAttributes
             // when it builds the anchor.
             link();
@@ -181,8 +184,8 @@ namespace Syncfusion.Mobile.Shared.MVC
         public Syncfusion.Mobile.Shared.MVC.Html.HtmlTag RenderNativeControl()
         {
             Wrapper = new Html.HtmlTag("div");
-            // The attributes must be in place before link() builds the anchor. As in normal mode,
-            // Add throws if a key already exists.
+            // The attributes must be in place before link() builds the anchor. Existing keys are
+            // overwritten.
             setClientAttributes(this);
             Wrapper.AddClasses(new string[] { "sf-m-btn", "sf-m-" + Model.RenderMode.ToString().ToLower() });
             if (Model.RenderMode == RenderMode.IOS)
@@ -198,31 +201,31 @@ namespace Syncfusion.Mobile.Shared.MVC
 
         internal MobActionLink setClientAttributes(MobActionLink anchor)
         {
-            anchor.htmlAttributes.Add("data-role", "sf-m-actionlink");
-            anchor.htmlAttributes.Add("data-inline", Model.Inline.ToString().ToLower());
-            anchor.htmlAttributes.Add("data-rendermode", Model.RenderMode.ToString().ToLower());
+            anchor.htmlAttributes["data-role"] = "sf-m-actionlink";
+            anchor.htmlAttributes["data-inline"] = Model.Inline.ToString().ToLower();
+            anchor.htmlAttributes["data-rendermode"] = Model.RenderMode.ToString().ToLower();
             // An enum's ToString is never null, so these empty checks pass for any defined value.
             if (!string.IsNullOrEmpty(Model.AutoFormat.ToString().ToLower()))
-                anchor.htmlAttributes.Add("data-autoformat", Model.AutoFormat.ToString().ToLower());
+                anchor.htmlAttributes["data-autoformat"] = Model.AutoFormat.ToString().ToLower();
             if (Model.RenderMode == RenderMode.IOS)
             {
                 if (!string.IsNullOrEmpty(Model.IOS.ButtonStyle.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-ios-buttonstyle", Model.IOS.ButtonStyle.ToString().ToLower());
+                    anchor.htmlAttributes["data-ios-buttonstyle"] = Model.IOS.ButtonStyle.ToString().ToLower();
                 if (!string.IsNullOrEmpty(Model.IOS.ButtonColor.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-buttoncolor", Model.IOS.ButtonColor.ToString().ToLower());
+                    anchor.htmlAttributes["data-buttoncolor"] = Model.IOS.ButtonColor.ToString().ToLower();
             }
             if (Model.RenderMode == RenderMode.Android)
             {
                 if (!string.IsNullOrEmpty(Model.Android.AndroidButtonStyle.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-android-buttonstyle", Model.Android.AndroidButtonStyle.ToString().ToLower());
+                    anchor.htmlAttributes["data-android-buttonstyle"] = Model.Android.AndroidButtonStyle.ToString().ToLower();
                 if (!string.IsNullOrEmpty(Model.Android.Theme.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-android-theme", Model.Android.Theme.ToString().ToLower());
+                    anchor.htmlAttributes["data-android-theme"] = Model.Android.Theme.ToString().ToLower();
             }
             // The touch handlers are emitted only when they are non-empty.
             if (!string.IsNullOrEmpty(Model.OnTouchStart))
-                anchor.htmlAttributes.Add("data-ontouchstart", Model.OnTouchStart);
+                anchor.htmlAttributes["data-ontouchstart"] = Model.OnTouchStart;
             if (!string.IsNullOrEmpty(Model.OnTouchEnd))
-                anchor.htmlAttributes.Add("data-ontouchend", Model.OnTouchEnd);
+                anchor.htmlAttributes["data-ontouchend"] = Model.OnTouchEnd;
             return anchor;
         }
         #endregion
