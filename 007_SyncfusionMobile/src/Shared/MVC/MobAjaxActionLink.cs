@@ -123,15 +123,14 @@ namespace Syncfusion.Mobile.Shared.MVC
 
         public HtmlTag RenderControl()
         {
-            // Add throws on a duplicate key, so caller attributes named data-rendermode, class,
-            // data-role or data-mode break rendering; calling this twice on the same dictionary
-            // throws as well.
-            htmlAttributes.Add("data-rendermode", Model.RenderMode.ToString().ToLower());
+            // Caller attributes named data-rendermode, class, data-role or data-mode are
+            // overwritten, so calling this twice on the same dictionary is safe.
+            htmlAttributes["data-rendermode"] = Model.RenderMode.ToString().ToLower();
             // The class list carries the skin as "sf-m-" plus the AutoFormat name in lower case,
             // so the skin Blue would give "sf-m-blue".
-            htmlAttributes.Add("class", "sf-btn sf-btn-corner-all sf-shadow sf-m-" + Model.AutoFormat.ToString().ToLower() + " sf-state-default sf-rlink");
-            htmlAttributes.Add("data-role", "sf-m-ajaxactionlink");
-            htmlAttributes.Add("data-mode","server");
+            htmlAttributes["class"] = "sf-btn sf-btn-corner-all sf-shadow sf-m-" + Model.AutoFormat.ToString().ToLower() + " sf-state-default sf-rlink";
+            htmlAttributes["data-role"] = "sf-m-ajaxactionlink";
+            htmlAttributes["data-mode"] = "server";
             // The anchor sits inside a span marked as an sf-m-button so the client script can
             // style it as a button.
             wrapper = new HtmlTag("span").AddClasses("sf-btn", "sf-m-normal", "sf-btn-corner-all", "sf-span");
@@ -165,27 +164,27 @@ namespace Syncfusion.Mobile.Shared.MVC
 
         /// <summary>
         /// Writes the data-role, render mode and the chosen platform's style values onto the
-        /// anchor; Add throws if any key is already there.
+        /// anchor, replacing keys already there.
         /// </summary>
         internal MobAjaxActionLink setClientAttributes(MobAjaxActionLink anchor)
         {
-            anchor.htmlAttributes.Add("data-role", "sf-m-ajaxactionlink");
-            anchor.htmlAttributes.Add("data-rendermode", Model.RenderMode.ToString().ToLower());
+            anchor.htmlAttributes["data-role"] = "sf-m-ajaxactionlink";
+            anchor.htmlAttributes["data-rendermode"] = Model.RenderMode.ToString().ToLower();
             if (Model.RenderMode == RenderMode.IOS)
             {
                 // An enum's ToString never returns null or empty, so these checks always pass and
                 // the attribute is always written.
                 if (!String.IsNullOrEmpty(Model.IOS.ButtonStyle.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-ios-buttonstyle", Model.IOS.ButtonStyle.ToString().ToLower());
+                    anchor.htmlAttributes["data-ios-buttonstyle"] = Model.IOS.ButtonStyle.ToString().ToLower();
                 if (!String.IsNullOrEmpty(Model.IOS.ButtonColor.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-buttoncolor", Model.IOS.ButtonColor.ToString().ToLower());
+                    anchor.htmlAttributes["data-buttoncolor"] = Model.IOS.ButtonColor.ToString().ToLower();
             }
             if (Model.RenderMode == RenderMode.Android)
             {
                 if (!String.IsNullOrEmpty(Model.Android.AndroidButtonStyle.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-android-buttonstyle", Model.Android.AndroidButtonStyle.ToString().ToLower());
+                    anchor.htmlAttributes["data-android-buttonstyle"] = Model.Android.AndroidButtonStyle.ToString().ToLower();
                 if (!String.IsNullOrEmpty(Model.Android.Theme.ToString().ToLower()))
-                    anchor.htmlAttributes.Add("data-android-theme", Model.Android.Theme.ToString().ToLower());
+                    anchor.htmlAttributes["data-android-theme"] = Model.Android.Theme.ToString().ToLower();
             }
             return anchor;
         }

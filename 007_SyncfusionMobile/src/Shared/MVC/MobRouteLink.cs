@@ -118,13 +118,12 @@ namespace Syncfusion.Mobile.Shared.MVC
                 return this.RenderNativeControl();
             else //Render normal routelink.
             {
-                // Dictionary.Add throws on a duplicate key. The caller's attributes must not
-                // already hold "rendermode", "class", "data-role" or "data-mode", and a second
-                // render on the same dictionary throws.
-                htmlAttributes.Add("rendermode", Model.RenderMode.ToString().ToLower());
-                htmlAttributes.Add("class", "sf-btn sf-btn-corner-all sf-shadow sf-m-" + Model.AutoFormat.ToString().ToLower() + " sf-state-default sf-rlink");
-                htmlAttributes.Add("data-role", "sf-m-routelink");
-                htmlAttributes.Add("data-mode", "server");
+                // These replace any "rendermode", "class", "data-role" or "data-mode" the
+                // caller's attributes already hold.
+                htmlAttributes["rendermode"] = Model.RenderMode.ToString().ToLower();
+                htmlAttributes["class"] = "sf-btn sf-btn-corner-all sf-shadow sf-m-" + Model.AutoFormat.ToString().ToLower() + " sf-state-default sf-rlink";
+                htmlAttributes["data-role"] = "sf-m-routelink";
+                htmlAttributes["data-mode"] = "server";
 
                 Wrapper = new HtmlTag("span").AddClasses("sf-btn", "sf-m-normal", "sf-btn-corner-all", "sf-span","sf-font");
 
@@ -159,32 +158,32 @@ namespace Syncfusion.Mobile.Shared.MVC
         }
 
         /// <summary>
-        /// This writes into the anchor's attribute dictionary through Add, so any existing key with
-        /// the same name throws.
+        /// This writes into the anchor's attribute dictionary, replacing any existing key with
+        /// the same name.
         /// </summary>
         internal MobRouteLink setClientAttributes(MobRouteLink anchor)
         {
            
-            anchor.htmlAttributes.Add("data-role", "sf-m-routelink");
-            anchor.htmlAttributes.Add("data-inline", Model.Inline.ToString().ToLower());
-            anchor.htmlAttributes.Add("data-rendermode", Model.RenderMode.ToString().ToLower());
+            anchor.htmlAttributes["data-role"] = "sf-m-routelink";
+            anchor.htmlAttributes["data-inline"] = Model.Inline.ToString().ToLower();
+            anchor.htmlAttributes["data-rendermode"] = Model.RenderMode.ToString().ToLower();
 
             // An enum's ToString is never empty, so each of these data attributes is always
             // written.
             if (!string.IsNullOrEmpty(Model.AutoFormat.ToString().ToLower()))
-                anchor.htmlAttributes.Add("data-autoformat", Model.AutoFormat.ToString().ToLower());
+                anchor.htmlAttributes["data-autoformat"] = Model.AutoFormat.ToString().ToLower();
 
             if (!string.IsNullOrEmpty(Model.IOS.ButtonStyle.ToString().ToLower()))
-                anchor.htmlAttributes.Add("data-ios-buttonstyle", Model.IOS.ButtonStyle.ToString().ToLower());
+                anchor.htmlAttributes["data-ios-buttonstyle"] = Model.IOS.ButtonStyle.ToString().ToLower();
 
             if (!string.IsNullOrEmpty(Model.Android.AndroidButtonStyle.ToString().ToLower()))
-                anchor.htmlAttributes.Add("data-android-buttonstyle", Model.Android.AndroidButtonStyle.ToString().ToLower());
+                anchor.htmlAttributes["data-android-buttonstyle"] = Model.Android.AndroidButtonStyle.ToString().ToLower();
 
             if (!string.IsNullOrEmpty(Model.IOS.ButtonColor.ToString().ToLower()))
-                anchor.htmlAttributes.Add("data-buttoncolor", Model.IOS.ButtonColor.ToString().ToLower());
+                anchor.htmlAttributes["data-buttoncolor"] = Model.IOS.ButtonColor.ToString().ToLower();
 
             if (!string.IsNullOrEmpty(Model.Android.Theme.ToString().ToLower()))
-                anchor.htmlAttributes.Add("data-android-theme", Model.Android.Theme.ToString().ToLower());
+                anchor.htmlAttributes["data-android-theme"] = Model.Android.Theme.ToString().ToLower();
 
 
             return anchor;
