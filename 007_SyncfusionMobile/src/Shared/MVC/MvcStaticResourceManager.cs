@@ -156,6 +156,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         {
             MvcResourceRenderer resRenderer = new MvcResourceRenderer();
             resRenderer.ajaxHelper = factory.ajaxHelper;
+            resRenderer.htmlHelper = new HtmlHelper(factory.ajaxHelper.ViewContext, factory.ajaxHelper.ViewDataContainer, factory.ajaxHelper.RouteCollection);
             return resRenderer;
         }
         
