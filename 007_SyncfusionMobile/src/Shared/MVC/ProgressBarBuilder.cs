@@ -42,12 +42,12 @@ namespace Syncfusion.Mobile.Shared.MVC
             this.htmlHelper = htmlHelper;
             this.Model = progressModel;
 
-            // ViewData under the control name takes priority. The progressModel argument is
-            // replaced either way, by the view data model or by a fresh model.
+            // ViewData under the control name takes priority. Otherwise the progressModel argument
+            // is kept, and a fresh model is used only when it is null.
             object obj = htmlHelper.ViewData.Eval(name);
             if (obj != null && obj is MobProgressBarPropertiesModel)
                 this.Model = obj as MobProgressBarPropertiesModel;
-            else
+            else if (this.Model == null)
                 this.Model = new MobProgressBarPropertiesModel();
         }
 
