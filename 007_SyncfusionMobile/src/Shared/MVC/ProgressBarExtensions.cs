@@ -21,9 +21,8 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <returns>Returns the string format of the render ProgressBar control.</returns>
         public static string ProgressBar(this ComponentFactory factory, string name, string viewdatakey)
         {
-            // The viewdatakey parameter is unused and the bar always renders from a fresh default
-            // model.
-            MobProgressBarPropertiesModel model = new MobProgressBarPropertiesModel();
+            // The model is read from the view data stored under the given key.
+            MobProgressBarPropertiesModel model = factory.htmlHelper.ViewData[viewdatakey] as MobProgressBarPropertiesModel;
             return ProgressBar(factory, name, model, null);
         }
 
