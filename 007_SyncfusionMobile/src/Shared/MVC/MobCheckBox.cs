@@ -96,10 +96,10 @@ namespace Syncfusion.Mobile.Shared.MVC
 
                 div.Attributes("data-role", "sf-m-checkbox");
 
-                // Add throws if the caller already gave "class" or "data-role"; it also changes
-                // the caller's dictionary, so rendering the same instance twice throws.
-                htmlAttributes.Add("class", "sf-input");
-                htmlAttributes.Add("data-role", "none");
+                // These replace a "class" or "data-role" the caller gave; they also change the
+                // caller's dictionary.
+                htmlAttributes["class"] = "sf-input";
+                htmlAttributes["data-role"] = "none";
                 // HtmlHelper.CheckBox also emits a hidden input, so an unchecked box still posts a
                 // value; both are kept inside a hidden div behind the styled spans.
                 input = htmlHelper.CheckBox(name, isChecked, htmlAttributes);
@@ -133,22 +133,22 @@ namespace Syncfusion.Mobile.Shared.MVC
             //client-side modes
             else
             {
-                // Add throws on a duplicate key, so a caller attribute already named data-role,
-                // data-mode or any of these keys makes rendering fail.
-                htmlAttributes.Add("data-role", "sf-m-checkbox");
+                // A caller attribute already named data-role, data-mode or any of these keys is
+                // replaced.
+                htmlAttributes["data-role"] = "sf-m-checkbox";
                 if (!string.IsNullOrEmpty(Model.OnTouchStart))
-                    htmlAttributes.Add("data-ontouchstart", Model.OnTouchStart);
+                    htmlAttributes["data-ontouchstart"] = Model.OnTouchStart;
                 if (!string.IsNullOrEmpty(Model.OnTouchStop))
-                    htmlAttributes.Add("data-ontouchend", Model.OnTouchStop);
-                htmlAttributes.Add("data-rendermode", this.Model.RenderMode.ToString().ToLower());
+                    htmlAttributes["data-ontouchend"] = Model.OnTouchStop;
+                htmlAttributes["data-rendermode"] = this.Model.RenderMode.ToString().ToLower();
                 if (Model.RenderMode == RenderMode.Android)
-                    htmlAttributes.Add("data-android-theme", Model.Android.Theme.ToString().ToLower());
+                    htmlAttributes["data-android-theme"] = Model.Android.Theme.ToString().ToLower();
                 if (Model.RenderMode == RenderMode.Windows)
                 {
-                    htmlAttributes.Add("data-windows-theme", Model.Windows.Theme.ToString().ToLower());
-                    htmlAttributes.Add("data-windows-disable", Model.Windows.Disable.ToString().ToLower());
+                    htmlAttributes["data-windows-theme"] = Model.Windows.Theme.ToString().ToLower();
+                    htmlAttributes["data-windows-disable"] = Model.Windows.Disable.ToString().ToLower();
                 }
-                htmlAttributes.Add("data-mode", "client");
+                htmlAttributes["data-mode"] = "client";
 
                 input = htmlHelper.CheckBox(name, isChecked, htmlAttributes);
                 // In client modes the wrapper div has no id or classes; the client script turns

@@ -72,8 +72,8 @@ namespace Syncfusion.Mobile.Shared.MVC
                 icon.Add(inner);
                 visualrad.Add(icon);
 
-                htmlAttributes.Add("class", "sf-input");
-                htmlAttributes.Add("data-role", "none");
+                htmlAttributes["class"] = "sf-input";
+                htmlAttributes["data-role"] = "none";
                 nativerad.Html(this.htmlHelper.RadioButton(name, value, isChecked, htmlAttributes).ToHtmlString());
                 div.Add(nativerad).Add(visualrad);
                 if (!string.IsNullOrEmpty(Model.OnTouchStop)) div.Attributes("data-touchstop", Model.OnTouchStop);
@@ -81,14 +81,14 @@ namespace Syncfusion.Mobile.Shared.MVC
                 return div;
             }
             HtmlTag radbtn = new HtmlTag("div").AddClasses("sf-m-" + this.Model.RenderMode.ToString().ToLower(), "sf-m-radbtn");
-            htmlAttributes.Add("data-role", "sf-m-radiobutton");
-            htmlAttributes.Add("data-rendermode", this.Model.RenderMode.ToString().ToLower());
+            htmlAttributes["data-role"] = "sf-m-radiobutton";
+            htmlAttributes["data-rendermode"] = this.Model.RenderMode.ToString().ToLower();
             if (Model.RenderMode == RenderMode.Android)
-                htmlAttributes.Add("data-android-theme", Model.Android.Theme.ToString().ToLower());
-            htmlAttributes.Add("data-rendertype", Model.IOS.RenderType.ToString().ToLower());
-            if (!string.IsNullOrEmpty(Model.IOS.ImageURL)) htmlAttributes.Add("data-imageurl", Model.IOS.ImageURL);
-            if (!string.IsNullOrEmpty(Model.OnTouchStop)) htmlAttributes.Add("data-touchstop", Model.OnTouchStop);
-            if (!string.IsNullOrEmpty(Model.OnTouchStart)) htmlAttributes.Add("data-touchstart", Model.OnTouchStart);
+                htmlAttributes["data-android-theme"] = Model.Android.Theme.ToString().ToLower();
+            htmlAttributes["data-rendertype"] = Model.IOS.RenderType.ToString().ToLower();
+            if (!string.IsNullOrEmpty(Model.IOS.ImageURL)) htmlAttributes["data-imageurl"] = Model.IOS.ImageURL;
+            if (!string.IsNullOrEmpty(Model.OnTouchStop)) htmlAttributes["data-touchstop"] = Model.OnTouchStop;
+            if (!string.IsNullOrEmpty(Model.OnTouchStart)) htmlAttributes["data-touchstart"] = Model.OnTouchStart;
             radbtn.Html(this.htmlHelper.RadioButton(name, value, isChecked, htmlAttributes).ToHtmlString());
             return radbtn;
         }

@@ -140,10 +140,9 @@ namespace Syncfusion.Mobile.Shared.MVC
                 }
                 if (!wasChecked)
                 {
-                    // This runs only when nothing was posted for the key. Convert.ToBoolean turns
-                    // a null lookup result into false. A string other than "True" or "False" (in
-                    // any letter case) throws a FormatException.
-                    this.isChecked = EvalBoolean(htmlHelper, expressionText);
+                    // This runs only when nothing was posted for the key. The string form of the
+                    // bound value is compared with this button's value, ignoring letter case.
+                    this.isChecked = string.Equals(Convert.ToString(htmlHelper.ViewData.Eval(expressionText), CultureInfo.CurrentCulture), theValue, StringComparison.OrdinalIgnoreCase);
                 }
                 if (this.isChecked)
                 {
@@ -154,11 +153,10 @@ namespace Syncfusion.Mobile.Shared.MVC
 
                 icon.Add(inner);
                 visualrad.Add(icon);
-                // Dictionary.Add throws if the key is already present. The caller's attributes
-                // must not already contain "class" or "data-role". The same dictionary also cannot
-                // be rendered a second time, because these keys stay in it.
-                htmlAttributes.Add("class", "sf-input");
-                htmlAttributes.Add("data-role", "none");
+                // These keys are set on the caller's dictionary and replace any "class" or
+                // "data-role" entry already present.
+                htmlAttributes["class"] = "sf-input";
+                htmlAttributes["data-role"] = "none";
                 // The framework helper builds the actual input element, so its name, ID and
                 // checked state follow the standard RadioButtonFor rules.
                 this.input = this.htmlHelper.RadioButtonFor(expression, value, htmlAttributes);
@@ -176,7 +174,7 @@ namespace Syncfusion.Mobile.Shared.MVC
                 // This must run before the input is built, because the data attributes are read
                 // from htmlAttributes when the tag is generated.
                 setClientAttributes();
-                this.input = this.htmlHelper.RadioButton(name, value, isChecked, htmlAttributes);
+                this.input = this.htmlHelper.RadioButtonFor(expression, value, htmlAttributes);
                 radbtn.Html(this.input.ToHtmlString());
                 return radbtn;
             }
@@ -210,20 +208,19 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// </summary>
        internal void setClientAttributes()
         {
-            // These Add calls throw if the caller already supplied any of these keys, or if the
-            // same dictionary was rendered before.
-            htmlAttributes.Add("data-role", "sf-m-radiobutton");
-            htmlAttributes.Add("data-rendermode", this.Model.RenderMode.ToString().ToLower());
+            // These replace any of these keys the caller already supplied.
+            htmlAttributes["data-role"] = "sf-m-radiobutton";
+            htmlAttributes["data-rendermode"] = this.Model.RenderMode.ToString().ToLower();
             // The Android theme is written only in Android mode. The iOS render type and image URL
             // are written regardless of mode.
             if (Model.RenderMode == RenderMode.Android)
             {
-                htmlAttributes.Add("data-android-theme", Model.Android.Theme.ToString().ToLower());
+                htmlAttributes["data-android-theme"] = Model.Android.Theme.ToString().ToLower();
             }
-            if (!string.IsNullOrEmpty(Model.IOS.RenderType.ToString().ToLower())) htmlAttributes.Add("data-rendertype", Model.IOS.RenderType.ToString().ToLower());
-            if (!string.IsNullOrEmpty(Model.IOS.ImageURL)) htmlAttributes.Add("data-imageurl", Model.IOS.ImageURL);
-            if (!string.IsNullOrEmpty(Model.OnTouchStop)) htmlAttributes.Add("data-touchstop", Model.OnTouchStop);
-            if (!string.IsNullOrEmpty(Model.OnTouchStart)) htmlAttributes.Add("data-touchstart", Model.OnTouchStart);
+            if (!string.IsNullOrEmpty(Model.IOS.RenderType.ToString().ToLower())) htmlAttributes["data-rendertype"] = Model.IOS.RenderType.ToString().ToLower();
+            if (!string.IsNullOrEmpty(Model.IOS.ImageURL)) htmlAttributes["data-imageurl"] = Model.IOS.ImageURL;
+            if (!string.IsNullOrEmpty(Model.OnTouchStop)) htmlAttributes["data-touchstop"] = Model.OnTouchStop;
+            if (!string.IsNullOrEmpty(Model.OnTouchStart)) htmlAttributes["data-touchstart"] = Model.OnTouchStart;
         }
 
         /// <summary>
@@ -303,9 +300,9 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <param name="htmlAttributes">Html attributes</param>
         public RadioButtonBuilder(HtmlHelper htmlHelper, MvcHtmlString input, string name, IDictionary<string, object> htmlAttributes)
         {
-            if (value == null)
+            if (input == null)
             {
-                throw new ArgumentNullException("value");
+                throw new ArgumentNullException("input");
             }            
             this.htmlHelper = htmlHelper;            
             this.type = InputType.Radio;
