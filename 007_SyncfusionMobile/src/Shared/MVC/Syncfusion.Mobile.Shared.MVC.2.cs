@@ -801,12 +801,11 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <returns></returns>
         public AutoCompleteItemBuilder BindDataSource(Action<AutoCompleteItemBuilder> _action)
         {
-            // The callback sets up a new item that is never added to any collection or to this
-            // builder's item, so what it configures is discarded. The builder returns itself for
-            // chaining.
-            AutoCompleteItem autoCompleteItem = new AutoCompleteItem();
-            // This builder is made without a model, so its Model is null.
-            AutoCompleteItemBuilder builder = new AutoCompleteItemBuilder(autoCompleteItem, htmlHelper);
+            // The callback configures this builder's own item, so its settings apply to that
+            // item. The builder returns itself for chaining.
+            AutoCompleteItem autoCompleteItem = this.AutoCompleteItem;
+            // This builder shares the item and the model of the current builder.
+            AutoCompleteItemBuilder builder = new AutoCompleteItemBuilder(autoCompleteItem, htmlHelper, Model);
             _action(builder);
             return this;
         }
