@@ -62,7 +62,9 @@ namespace Syncfusion.Mobile.Shared.MVC
 			string value = null;
 			if (this.htmlHelper.ViewData.Eval(ID) != null)
 			{
-				return ((Syncfusion.Mobile.Shared.MVC.MobAutoCompleteTextBoxModel)(this.htmlHelper.ViewData.Eval(ID))).Value.ToString();
+				object data = this.htmlHelper.ViewData.Eval(ID);
+				Syncfusion.Mobile.Shared.MVC.MobAutoCompleteTextBoxModel dataModel = data as Syncfusion.Mobile.Shared.MVC.MobAutoCompleteTextBoxModel;
+				return dataModel != null ? dataModel.Value : Convert.ToString(data, CultureInfo.InvariantCulture);
 			}
 			return value;
 		}
@@ -199,7 +201,7 @@ namespace Syncfusion.Mobile.Shared.MVC
                 HtmlTag leftSpan = new HtmlTag("span").AddClass("imageleft");
 				HtmlTag imgDivLT = new HtmlTag("span").AddClasses("sf-icon", "ac-icon");
                 if (Model.RenderMode == RenderMode.Android)
-                    imgDivLT.Html(!string.IsNullOrEmpty(Model.Value) ? Model.Value : "Search");   
+                    imgDivLT.Text(!string.IsNullOrEmpty(Model.Value) ? Model.Value : "Search");   
                 if (Model.RightToLeft)
                 {
                     rootTag.AddClass("righttoleft");
@@ -287,7 +289,7 @@ namespace Syncfusion.Mobile.Shared.MVC
 					{
                         HtmlTag validationTag = new HtmlTag("span").Attributes(htmlAttributes)
                         .AddClasses("ac_wrapper" , "error", "sf-clearall", "sf-border-none")
-                        .Html(error.ErrorMessage);
+                        .Text(error.ErrorMessage);
                         Model.Error = true;
                         rootTag.Add(validationTag);
                         return rootTag;				
