@@ -49,18 +49,10 @@ namespace Syncfusion.Mobile.Shared.MVC
         public static ComponentFactory<TModel> MobSyncfusion<TModel>(this HtmlHelper<TModel> htmlHelper)
         {
 
-            // A factory stored for another TModel does not match this cast and is replaced by a
-            // new one.
-            ComponentFactory<TModel> factory = htmlHelper.ViewContext.HttpContext.Items[Key] as ComponentFactory<TModel>;
-            if (factory == null)
-            {
-                factory = new ComponentFactory<TModel>(htmlHelper);
-                htmlHelper.ViewContext.HttpContext.Items[Key] = factory;
-            }
-            else
-            {
-                factory.htmlHelper = htmlHelper;
-            }
+            // A new factory is stored on every call, so it always wraps this view's helper, also
+            // in a partial view with the same TModel.
+            ComponentFactory<TModel> factory = new ComponentFactory<TModel>(htmlHelper);
+            htmlHelper.ViewContext.HttpContext.Items[Key] = factory;
             return factory;
         }
         /// <summary>
