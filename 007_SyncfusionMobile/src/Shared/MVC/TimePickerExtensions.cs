@@ -104,12 +104,15 @@ namespace Syncfusion.Mobile.Shared.MVC
             else
                 TimePickerModel = new MobTimePickerModel();
 
-            // The property value goes through ToString and Convert.ToDateTime, so a null property
-            // throws NullReferenceException. Text that cannot be parsed as a date in the current
+            // The property value goes through ToString and Convert.ToDateTime; a null property
+            // leaves Value unset. Text that cannot be parsed as a date in the current
             // culture throws FormatException.
             var value = ModelMetadata.FromLambdaExpression(expression, factory.StronglyTypedhtmlHelper.ViewData);
-            string date = value.Model.ToString();
-            TimePickerModel.Value = Convert.ToDateTime(date);
+            if (value.Model != null)
+            {
+                string date = value.Model.ToString();
+                TimePickerModel.Value = Convert.ToDateTime(date);
+            }
 
             // The caller's model instance is mutated (its Value is overwritten) rather than
             // copied.
@@ -125,9 +128,12 @@ namespace Syncfusion.Mobile.Shared.MVC
         {
             TimePickerBuilder builder = new TimePickerBuilder(ExpressionHelper.GetExpressionText(expression), null, factory.StronglyTypedhtmlHelper);
             var value = ModelMetadata.FromLambdaExpression(expression, factory.StronglyTypedhtmlHelper.ViewData);
-            string date = value.Model.ToString();
-            DateTime dt = Convert.ToDateTime(date);
-            builder.Value(dt);
+            if (value.Model != null)
+            {
+                string date = value.Model.ToString();
+                DateTime dt = Convert.ToDateTime(date);
+                builder.Value(dt);
+            }
             return builder;
         }
 
@@ -135,9 +141,12 @@ namespace Syncfusion.Mobile.Shared.MVC
         {
             TimePickerBuilder builder = new TimePickerBuilder(ExpressionHelper.GetExpressionText(expression), new RouteValueDictionary(htmlAttributes), factory.StronglyTypedhtmlHelper);
             var value = ModelMetadata.FromLambdaExpression(expression, factory.StronglyTypedhtmlHelper.ViewData);
-            string date = value.Model.ToString();
-            DateTime dt = Convert.ToDateTime(date);
-            builder.Value(dt);
+            if (value.Model != null)
+            {
+                string date = value.Model.ToString();
+                DateTime dt = Convert.ToDateTime(date);
+                builder.Value(dt);
+            }
             return builder;
         }
 
@@ -145,9 +154,12 @@ namespace Syncfusion.Mobile.Shared.MVC
         {
             TimePickerBuilder builder = new TimePickerBuilder(ExpressionHelper.GetExpressionText(expression), htmlAttributes, factory.StronglyTypedhtmlHelper);
             var value = ModelMetadata.FromLambdaExpression(expression, factory.StronglyTypedhtmlHelper.ViewData);
-            string date = value.Model.ToString();
-            DateTime dt = Convert.ToDateTime(date);
-            builder.Value(dt);
+            if (value.Model != null)
+            {
+                string date = value.Model.ToString();
+                DateTime dt = Convert.ToDateTime(date);
+                builder.Value(dt);
+            }
             return builder;
         }
 
