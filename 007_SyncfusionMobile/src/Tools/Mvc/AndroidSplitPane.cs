@@ -156,15 +156,17 @@ namespace Syncfusion.Mobile.Tools.Mvc
         public AndroidTheme Theme {get; set;}
 
        /// <summary>
-       /// A new instance starts with an empty toolbar list, no icon or title, and the default
-       /// values of ShowOverflow, ShowToolbar and Theme, so both bool flags start false until they
-       /// are set.
+       /// A new instance starts with an empty toolbar list, no icon or title, the default
+       /// value of Theme, and ShowOverflow and ShowToolbar set to true until they
+       /// are set otherwise.
        /// </summary>
        public AndroidSplitPane()
        {
            // The list is created here so that callers can add items to model.Android.ToolbarItems
            // straight away without a null check.
            this.ToolbarItems = new List<ToolbarItem>();
+           this.ShowOverflow = true;
+           this.ShowToolbar = true;
 
        }
 
