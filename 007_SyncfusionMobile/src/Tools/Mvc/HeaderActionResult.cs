@@ -382,31 +382,24 @@ namespace Syncfusion.Mobile.Tools.Mvc
     /// </summary>
     public class LeftButton : HeaderButton
     {
-        #region Private Members
-
-        /// <summary>
-        /// This field backs the HistoryNavigation declared below, which hides the base property
-        /// rather than overriding it; code typed as HeaderButton reads and writes the base value
-        /// instead.
-        /// </summary>
-        private bool historyNavigation;
-
-        #endregion
         public LeftButton()
         {
             ButtonStyle = IOSButtonStyle.Back;
-            // Only sets the hiding property, the one reached through a LeftButton reference; the
-            // base value is already true from the base constructor.
+            // Sets the base value through the hiding property; it is already true from the base
+            // constructor.
             HistoryNavigation = true;
         }
 
         #region Public Properties
 
-
+        /// <summary>
+        /// This hides the base property but stores its value in the base, so reads through either
+        /// type agree.
+        /// </summary>
         public bool HistoryNavigation
         {
-            get { return historyNavigation; }
-            set { historyNavigation = value; }
+            get { return base.HistoryNavigation; }
+            set { base.HistoryNavigation = value; }
         }
 
         #endregion
