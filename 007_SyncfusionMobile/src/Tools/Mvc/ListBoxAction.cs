@@ -235,7 +235,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
 
                         listobject.Model.DataSource = DataSource;
                         listobject.Datasource = DataSource;
-                        this.PersistEssentialsAtPost();
+                        if (clientObject != null)
+                            this.PersistEssentialsAtPost();
                         listobject.ID = (RequestArgs["ID"]).ToString();
                         listobject.Model.EnableSorting = Convert.ToBoolean(RequestArgs["EnableSorting"].ToString());
                     }
