@@ -112,7 +112,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         public ListBoxGroupItemBuilder BindDataSource(Action<ListBoxGroupItemBuilder> _action)
         {
             var itembuilder = new ListBoxGroupItem();
-            ListBoxGroupItemBuilder bui = new ListBoxGroupItemBuilder(itembuilder, htmlHelper);
+            ListBoxGroupItemBuilder bui = new ListBoxGroupItemBuilder(itembuilder, htmlHelper, Model);
             _action(bui);
             this.ListBoxGroupItem.Items.Add(itembuilder);
             return this;
