@@ -153,10 +153,9 @@ namespace Syncfusion.Mobile.Tools.Mvc
         public ListBoxItemBuilder BindDataSource(Action<ListBoxItemBuilder> _action)
         {
             // Each call appends one new child, so calling it repeatedly builds the list in call
-            // order. The child builder gets no model, so a relation-keyed Children call on it has
-            // no model to use.
+            // order. The child builder receives this builder's model.
             ListBoxItem item = new ListBoxItem();
-            ListBoxItemBuilder builder = new ListBoxItemBuilder(item, htmlHelper);
+            ListBoxItemBuilder builder = new ListBoxItemBuilder(item, htmlHelper, Model);
             _action(builder);
             this.ListBoxItem.Items.Add(item);
             return this;
@@ -171,7 +170,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
             // Replaces any existing child list, so children added earlier through BindDataSource
             // or a previous Children call are discarded.
             this.ListBoxItem.Items = new List<ListBoxItem>();
-            ListBoxItemAdder _itemadder = new ListBoxItemAdder(this.ListBoxItem.Items, htmlHelper);
+            ListBoxItemAdder _itemadder = new ListBoxItemAdder(this.ListBoxItem.Items, htmlHelper, Model);
             items(_itemadder);
             return this;
 
