@@ -129,6 +129,7 @@ public class MobAccordion
         }
         else
         {
+            setHtmlAttributes(htmlAttributes, Accordion);
             if (Model.ItemsCollection != null && Model.ItemsCollection.Count != 0)
             {
                 HtmlTag list = new HtmlTag("ul");
