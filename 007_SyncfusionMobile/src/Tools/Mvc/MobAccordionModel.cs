@@ -134,7 +134,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         public int SelectedItemIndex
         {
             get { return this._index; }
-            set { this._index = this.Active; }
+            set { this._index = value; }
         }
 
         /// <summary>
