@@ -73,6 +73,7 @@ namespace Syncfusion.Mobile.Shared.MVC
             // Attributes.Add throws on a key that already exists, so this must run once on a fresh
             // tag.
             setClientAttributes(maindiv);
+            maindiv.MergeAttributes(htmlAttributes);
             return maindiv.ToString();
         }
 
@@ -212,6 +213,7 @@ namespace Syncfusion.Mobile.Shared.MVC
                 // skins.
                 ConfigureTheme();
                 maindiv = setAttributes(maindiv);
+                maindiv.MergeAttributes(htmlAttributes);
                 return maindiv.ToString();
             }
             else

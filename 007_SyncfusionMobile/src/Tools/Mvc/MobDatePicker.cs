@@ -116,6 +116,7 @@ namespace Syncfusion.Mobile.Tools.Mvc {
                 outerWrapper = RenderNativeInputTag();
                 }
 
+            setHtmlAttributes(htmlAttributes, outerWrapper);
             return outerWrapper;
             }
 

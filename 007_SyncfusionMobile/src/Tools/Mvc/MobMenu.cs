@@ -58,6 +58,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
             HtmlTag mainDiv = new HtmlTag("div");
             mainDiv.Id(ID);
 
+            setHtmlAttributes(htmlAttributes, mainDiv);
             setClientAttributes(mainDiv);
 
             RenderMenuContentClient(mainDiv);

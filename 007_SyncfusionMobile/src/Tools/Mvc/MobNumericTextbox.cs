@@ -297,6 +297,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                     {"value", Model.Value.ToString()}
                 };
                 input.Attributes(dictionary);
+                input.Attributes(htmlAttributes);
 
                 input = setAttributes(input);
 

@@ -282,6 +282,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                 percentTextbox.Attributes(new Dictionary<string, object> { { "id", this.ID },
                                                { "type", "tel" },{ "name",this.ID },
                                                { "data-role", "sf-m-percent" },{"value",Model.Value.ToString()} });
+                percentTextbox.Attributes(htmlAttributes);
                 percentTextbox = setAttributes(percentTextbox);
                 return percentTextbox;
             }

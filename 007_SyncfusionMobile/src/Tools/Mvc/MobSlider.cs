@@ -91,7 +91,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
             // The wrapper is always emitted with data-role "sf-m-slider". The inner ids below are
             // derived from the ID, e.g. "price" gives "price_Wrapper", "price_SliderValue" and
             // "price_SelectedRegion".
-            HtmlTag wrapperDiv = new HtmlTag("div").Id(this.ID + "_Wrapper").Attributes("data-role", "sf-m-slider");
+            HtmlTag wrapperDiv = new HtmlTag("div").Attributes(htmlAttributes).Id(this.ID + "_Wrapper").Attributes("data-role", "sf-m-slider");
             if (Model.RenderMode == RenderMode.Normal)
             {
                 // Element order is left button, track, right button. The two buttons appear only
