@@ -366,10 +366,11 @@ namespace Syncfusion.Mobile.Tools.Mvc
             // One hidden div per nesting level, with an id ending in "_Level" plus lCount, such as
             // "_Level1" then "_Level2". The client finds each level's template by that id.
             HtmlTag itemStringNode = new HtmlTag("div");
-            itemStringNode.Id(ID + "_JSONTemplate_Level" + lCount.ToString()).Style("display", "none");
+            string level = lCount.ToString();
+            itemStringNode.Id(ID + "_JSONTemplate_Level" + level).Style("display", "none");
             foreach (ListBoxItem item in items)
             {
-                itemStringNode.Add(RenderListItem(item).Attributes("data-level", "Level" + lCount.ToString()));
+                itemStringNode.Add(RenderListItem(item).Attributes("data-level", "Level" + level));
                 // lCount is raised before recursing and never lowered. Sibling subtrees therefore
                 // get increasing level numbers instead of sharing one number per depth.
                 if (item.Items.Count > 0)
@@ -616,7 +617,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                         setHtmlAttributes(itemObj.ImageAttributes, img);
                         li.Add(img);
                     }
-                    anchor.Html(itemObj.Text);
+                    anchor.Text(itemObj.Text);
 
                 }
                 li.Add(anchor);
@@ -661,7 +662,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                 if (!string.IsNullOrEmpty(item.NavigateUrl))
                     anchor.Attributes("href", item.NavigateUrl);
                 setHtmlAttributes(item.LinkAttributes, anchor);
-                anchor.Html(item.Text);
+                anchor.Text(item.Text);
                 li.Add(anchor);
             }
             ul.Add(li);
@@ -697,7 +698,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                 // empty.
                 anchor.Attributes("href", item.NavigateUrl);
                 setHtmlAttributes(item.LinkAttributes, anchor);
-                anchor.Html(item.Text);
+                anchor.Text(item.Text);
                 li.Add(anchor);
             }
             ul.Add(li);
@@ -848,7 +849,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                         anchor.Add(text);
                     }
                     else if (Model.ActionMode == ActionMode.Json || Model.ActionMode == ActionMode.WebService)
-                        anchor.Text("{{if Text  != null}}" + itemObj.Text + "{{/if}}");
+                        anchor.Html(anchor.GetInnerHtml() + HttpUtility.HtmlEncode("{{if Text  != null}}" + itemObj.Text + "{{/if}}"));
                 }
                 itemTag.Add(anchor);
                 //appending inner html to the list item
