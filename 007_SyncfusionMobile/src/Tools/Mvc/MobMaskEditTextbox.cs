@@ -264,7 +264,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
             String expressionValue = null;
             if (htmlHelper.ViewData.Eval(ID) is MobMaskEditTextboxModel)
             {
-                return ((MobMaskEditTextboxModel)htmlHelper.ViewData.Eval(ID)).Value.ToString();
+                return ((MobMaskEditTextboxModel)htmlHelper.ViewData.Eval(ID)).Value;
             }
             return expressionValue;
         }
