@@ -295,9 +295,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
         {
             if (!string.IsNullOrEmpty(this.Model.RenderMode.ToString()))
                 mainDiv.Attributes("data-rendermode", this.Model.RenderMode.ToString().ToLower());
-            // Unlike the client path this reads Items without a null check, so null Items throws
-            // here.
-            if (!string.IsNullOrEmpty(this.Model.Items.ToString()))
+            // Like the client path, the item count is left out when Items is null.
+            if (this.Model.Items != null)
                 mainDiv.Attributes("data-itemcount", this.Model.Items.Count.ToString());
             if (!string.IsNullOrEmpty(this.Model.IOS.MenuMode.ToString()) && Model.RenderMode == RenderMode.IOS)
                 mainDiv.Attributes("data-menumode", this.Model.IOS.MenuMode.ToString().ToLower());
