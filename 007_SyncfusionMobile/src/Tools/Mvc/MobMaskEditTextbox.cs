@@ -101,8 +101,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
             Unit dataHeight, dataWidth;
             HtmlTag listboxTag = new HtmlTag("div");
 
-            // Data attributes must be added before the mode branches below; every Add call throws
-            // if the same key is already present in the dictionary passed in.
+            // Data attributes must be added before the mode branches below; each replaces the
+            // same key in the dictionary passed in.
             setAttributes();
             dataHeight = Model.Height.Value > height.Value ? Model.Height : height;
 
@@ -127,9 +127,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
                     listboxTag.AddClass(Model.CustomCss);
 
                 // Added after the loop above has copied the caller's attributes onto the div, so
-                // it reaches only the inner input. A caller-supplied data-role makes this Add
-                // throw.
-                htmlAttributes.Add("data-role", "none");
+                // it reaches only the inner input. A caller-supplied data-role is replaced.
+                htmlAttributes["data-role"] = "none";
                 listboxTag.Attributes("data-mode", "server");
                 if (!Model.Height.IsEmpty && !Model.Width.IsEmpty)
                 {
@@ -140,7 +139,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                 else if (!Model.Height.IsEmpty)
                 {
                     listboxTag.Attributes("style", "height:" + dataHeight);
-                    htmlAttributes.Add("style", "height:" + dataHeight);
+                    htmlAttributes["style"] = "height:" + dataHeight;
                 }
                 else if (!Model.Width.IsEmpty)
                 {
@@ -148,26 +147,26 @@ namespace Syncfusion.Mobile.Tools.Mvc
                 }
                 if(string.IsNullOrEmpty(Model.CssClass))
                 {
-                    htmlAttributes.Add("class", Model.AutoFormat.ToString().Trim()+" maskeditinput");
+                    htmlAttributes["class"] = Model.AutoFormat.ToString().Trim()+" maskeditinput";
                 }
                 else
                 {
-                    htmlAttributes.Add("class", Model.CssClass + " maskeditinput");
+                    htmlAttributes["class"] = Model.CssClass + " maskeditinput";
                 }
             }
             else
             {
-                htmlAttributes.Add("class", "sf-m-input");
-                htmlAttributes.Add("data-role", "sf-m-maskedit");
-                htmlAttributes.Add("data-height", dataHeight.ToString());
-                htmlAttributes.Add("data-width", dataWidth.ToString());
-                htmlAttributes.Add("data-id", ID);
+                htmlAttributes["class"] = "sf-m-input";
+                htmlAttributes["data-role"] = "sf-m-maskedit";
+                htmlAttributes["data-height"] = dataHeight.ToString();
+                htmlAttributes["data-width"] = dataWidth.ToString();
+                htmlAttributes["data-id"] = ID;
             }
             // The input and the hidden field share this name, so a post sends both values under
             // the same key.
-            htmlAttributes.Add("id", ID + "_maskedittextbox");
-            htmlAttributes.Add("name", ID + "_maskedittextbox");
-            htmlAttributes.Add("value", Model.Value);
+            htmlAttributes["id"] = ID + "_maskedittextbox";
+            htmlAttributes["name"] = ID + "_maskedittextbox";
+            htmlAttributes["value"] = Model.Value;
             IDictionary<string, object> htmlAttrHidden = new Dictionary<string, object>();
             htmlAttrHidden.Add("type", "hidden");
             htmlAttrHidden.Add("id", ID + "_maskedithiddenField");
@@ -200,38 +199,37 @@ namespace Syncfusion.Mobile.Tools.Mvc
 
         internal void setAttributes()
         {
-            // Called once per render. Because it adds to the same dictionary as RenderControl,
-            // rendering the same instance twice throws on duplicate keys.
-            htmlAttributes.Add("data-mask", Model.Mask);
-            htmlAttributes.Add("data-value", Model.Value);
+            // Called once per render, on the same dictionary as RenderControl.
+            htmlAttributes["data-mask"] = Model.Mask;
+            htmlAttributes["data-value"] = Model.Value;
             if (Model.RenderMode == RenderMode.Normal)
             {
                 if (string.IsNullOrEmpty(Model.CssClass))
-                    htmlAttributes.Add("data-csscls", Model.AutoFormat.ToString().Trim());
+                    htmlAttributes["data-csscls"] = Model.AutoFormat.ToString().Trim();
                 else
-                    htmlAttributes.Add("data-csscls", Model.CssClass);
+                    htmlAttributes["data-csscls"] = Model.CssClass;
                 if (!string.IsNullOrEmpty(Model.AutoFormat.ToString().ToLower()))
-                    htmlAttributes.Add("data-autoformat", Model.AutoFormat.ToString().ToLower());
-                htmlAttributes.Add("data-mode", "server");
+                    htmlAttributes["data-autoformat"] = Model.AutoFormat.ToString().ToLower();
+                htmlAttributes["data-mode"] = "server";
             }
             else
             {
-                htmlAttributes.Add("data-mode", "client");
+                htmlAttributes["data-mode"] = "client";
                 if (Model.RenderMode == RenderMode.Android)
-                    htmlAttributes.Add("data-android-theme", Model.Android.Theme.ToString().ToLower());
+                    htmlAttributes["data-android-theme"] = Model.Android.Theme.ToString().ToLower();
             }
             if (!htmlHelper.ViewData.ModelState.IsValidField(ID))
                 Model.Error = true;
             // A bool's string is never empty, so data-error is always written. The same holds for
             // data-bindingmode, which is always written because an enum's text is never empty.
             if (!string.IsNullOrEmpty(Model.Error.ToString().ToLower()))
-                htmlAttributes.Add("data-error", Model.Error.ToString().ToLower());
+                htmlAttributes["data-error"] = Model.Error.ToString().ToLower();
             if (!string.IsNullOrEmpty(Model.WaterMarkText.ToString().ToLower()))
-                htmlAttributes.Add("data-watermarktext", Model.WaterMarkText);
+                htmlAttributes["data-watermarktext"] = Model.WaterMarkText;
             if (!string.IsNullOrEmpty(Model.BindingMode.ToString().ToLower()))
-                htmlAttributes.Add("data-bindingmode", Model.BindingMode.ToString().ToLower());
+                htmlAttributes["data-bindingmode"] = Model.BindingMode.ToString().ToLower();
 
-            htmlAttributes.Add("data-rendermode", Model.RenderMode.ToString().ToLower());
+            htmlAttributes["data-rendermode"] = Model.RenderMode.ToString().ToLower();
 
         }
         #endregion

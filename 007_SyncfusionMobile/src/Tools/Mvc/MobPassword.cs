@@ -210,25 +210,25 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// </summary>
         public HtmlTag RenderControl()
         {
-            // Entries are added to the caller's dictionary, so that dictionary must not be null.
-            // Because Add throws on a duplicate key, this fails if the caller already supplied one
-            // of these keys, or if RenderControl runs twice on the same instance.
+            // Entries are set on a copy of the caller's dictionary, so that dictionary must not be null.
+            // A key the caller already supplied is overwritten by the value set here.
+            IDictionary<string, object> attributes = new Dictionary<string, object>(htmlAttributes);
             if (this.Model.RenderMode == RenderMode.Normal)
-                htmlAttributes.Add("data-autoformat", this.Model.AutoFormat.ToString().ToLower());
+                attributes["data-autoformat"] = this.Model.AutoFormat.ToString().ToLower();
             else if (this.Model.RenderMode == RenderMode.Android)
             {
-                    htmlAttributes.Add("data-android-theme", this.Model.Android.Theme.ToString().ToLower());
+                    attributes["data-android-theme"] = this.Model.Android.Theme.ToString().ToLower();
             }
-            htmlAttributes.Add("data-rendermode", this.Model.RenderMode.ToString().ToLower());
-            htmlAttributes.Add("data-showpassword", this.Model.Windows.ShowPassword.ToString().ToLower());
-            htmlAttributes.Add("id", this.ID);
-            htmlAttributes.Add("data-role", "sf-m-password");
+            attributes["data-rendermode"] = this.Model.RenderMode.ToString().ToLower();
+            attributes["data-showpassword"] = this.Model.Windows.ShowPassword.ToString().ToLower();
+            attributes["id"] = this.ID;
+            attributes["data-role"] = "sf-m-password";
             // Tells the client script that the value comes from MVC model binding.
-            htmlAttributes.Add("data-modelbinding", "true");
+            attributes["data-modelbinding"] = "true";
             
             // PasswordFor produces the input, its name and validation attributes from the
             // expression; the result is wrapped in a span.
-            MvcHtmlString MaskBoxControl = HtmlHelper.PasswordFor(expression, htmlAttributes);
+            MvcHtmlString MaskBoxControl = HtmlHelper.PasswordFor(expression, attributes);
             HtmlTag maintag = new HtmlTag("span");
             maintag = maintag.Prepend(MaskBoxControl.ToHtmlString());
             return maintag;

@@ -106,12 +106,10 @@ namespace Syncfusion.Mobile.Tools.Mvc
             HtmlTag mainDiv = new HtmlTag("div").AddClasses(new string[] { "sf-m-" + this.Model.RenderMode.ToString().ToLower(), "sf-m-wraparea" });
 
             // Attributes must be added before the helper call below, because the helper reads them
-            // only once. Dictionary.Add throws on a duplicate key, so a second render with the
-            // same dictionary fails. The same happens if the caller already supplied one of these
-            // keys.
+            // only once. A key the caller already supplied is replaced.
             setAttributes();
 
-            htmlAttributes.Add("data-role", "sf-m-textarea");
+            htmlAttributes["data-role"] = "sf-m-textarea";
 
             // The MVC helper looks up the value in ModelState and ViewData before it uses Value.
             MvcHtmlString div = HtmlHelper.TextArea(ID, Value, TextAreaRows, TextAreaColumns, htmlAttributes);
@@ -130,9 +128,9 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// </summary>
         internal void setAttributes()
         {
-            htmlAttributes.Add("data-rendermode", this.Model.RenderMode.ToString().ToLower());
+            htmlAttributes["data-rendermode"] = this.Model.RenderMode.ToString().ToLower();
 
-            htmlAttributes.Add("data-android-theme", this.Model.Android.Theme.ToString().ToLower());
+            htmlAttributes["data-android-theme"] = this.Model.Android.Theme.ToString().ToLower();
         }
 
 

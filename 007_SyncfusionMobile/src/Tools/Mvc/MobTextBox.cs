@@ -70,11 +70,11 @@ namespace Syncfusion.Mobile.Tools.Mvc
             HtmlTag mainDiv = new HtmlTag("div");
 
             // All data- attributes are added to the caller's dictionary before the MVC helper is
-            // called. A duplicate key makes Dictionary.Add throw.
+            // called, replacing keys already there.
             setAttributes();
 
-            htmlAttributes.Add("data-role", "sf-m-textbox");
-            htmlAttributes.Add("type", Model.Type);
+            htmlAttributes["data-role"] = "sf-m-textbox";
+            htmlAttributes["type"] = Model.Type;
 
             // The MVC helper looks up the value in ModelState and ViewData before it uses Value.
             MvcHtmlString textbox = HtmlHelper.TextBox(this.ID, this.Value ,htmlAttributes);
@@ -98,18 +98,18 @@ namespace Syncfusion.Mobile.Tools.Mvc
         {
             // Set the Autoformat Property.
             if (this.Model.RenderMode == RenderMode.Normal)
-                htmlAttributes.Add("data-autoformat", this.Model.AutoFormat.ToString().ToLower());
+                htmlAttributes["data-autoformat"] = this.Model.AutoFormat.ToString().ToLower();
             // Set the Android theme.
             else if (this.Model.RenderMode == RenderMode.Android)
             {
-                htmlAttributes.Add("data-android-theme", this.Model.Android.Theme.ToString().ToLower());
+                htmlAttributes["data-android-theme"] = this.Model.Android.Theme.ToString().ToLower();
             }
-            htmlAttributes.Add("data-rendermode", this.Model.RenderMode.ToString().ToLower());
+            htmlAttributes["data-rendermode"] = this.Model.RenderMode.ToString().ToLower();
 
-            htmlAttributes.Add("data-showreset", this.Model.Windows.ShowReset.ToString().ToLower());
+            htmlAttributes["data-showreset"] = this.Model.Windows.ShowReset.ToString().ToLower();
             
             // Set the textbox type
-            htmlAttributes.Add("data-type", this.Model.Type.ToString().ToLower());
+            htmlAttributes["data-type"] = this.Model.Type.ToString().ToLower();
         }
 
 
@@ -189,21 +189,21 @@ namespace Syncfusion.Mobile.Tools.Mvc
         {
             // Set the Autoformat Property.
             if (this.Model.RenderMode == RenderMode.Normal)
-                htmlAttributes.Add("data-autoformat", this.Model.AutoFormat.ToString().ToLower());
+                htmlAttributes["data-autoformat"] = this.Model.AutoFormat.ToString().ToLower();
             // Set the Android theme.
             else if (this.Model.RenderMode == RenderMode.Android)
             {
-                htmlAttributes.Add("data-android-theme", this.Model.Android.Theme.ToString().ToLower());
+                htmlAttributes["data-android-theme"] = this.Model.Android.Theme.ToString().ToLower();
             }
-            htmlAttributes.Add("data-rendermode", this.Model.RenderMode.ToString().ToLower());
+            htmlAttributes["data-rendermode"] = this.Model.RenderMode.ToString().ToLower();
 
-            htmlAttributes.Add("data-showreset", this.Model.Windows.ShowReset.ToString().ToLower());
+            htmlAttributes["data-showreset"] = this.Model.Windows.ShowReset.ToString().ToLower();
 
             // Set the textbox type
-            htmlAttributes.Add("data-type", this.Model.Type.ToString().ToLower());
-            htmlAttributes.Add("id", ID);
-            htmlAttributes.Add("data-role", "sf-m-textbox");
-            htmlAttributes.Add("data-modelbinding", "true");
+            htmlAttributes["data-type"] = this.Model.Type.ToString().ToLower();
+            htmlAttributes["id"] = ID;
+            htmlAttributes["data-role"] = "sf-m-textbox";
+            htmlAttributes["data-modelbinding"] = "true";
             // TextBoxFor takes its name and value from the expression, not from ID.
             MvcHtmlString textbox = HtmlHelper.TextBoxFor(expression,htmlAttributes);
             HtmlTag mainDiv = new HtmlTag("span");
