@@ -113,7 +113,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
             }
             if (Values != null)
             {
-                if (Values[0] <= Minimum && Values[0] > Maximum && Values[1] < 0 && Values[1] >= Maximum && Values[0] > Values[1])
+                if (Values[0] < Minimum || Values[0] > Maximum || Values[1] < Minimum || Values[1] > Maximum || Values[0] > Values[1])
                 {
                     throw new Exception("Values out of range");
                 }
