@@ -304,9 +304,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
              {
                 tag.Attributes("data-spinner", Model.Spinner);
                 // Produces one animation object per item, in item order, so the array index
-                // matches the item index. This requires a non-null ItemsCollection, which is not
-                // guaranteed when the item count is zero.
-                var tabAnimate = Model.ItemsCollection.Cast<TabItem>().Select(item => new { enabled = item.Animate.IsAnimate, height = item.Animate.Height, width = item.Animate.Width, opacity = item.Animate.Opacity, duration = item.Animate.Duration });
+                // matches the item index. A null ItemsCollection is treated as empty.
+                var tabAnimate = (Model.ItemsCollection ?? new List<TabItem>()).Cast<TabItem>().Select(item => new { enabled = item.Animate.IsAnimate, height = item.Animate.Height, width = item.Animate.Width, opacity = item.Animate.Opacity, duration = item.Animate.Duration });
                 tag.Attributes("data-animation", tabAnimate.ToList().SerializeToJSON());
              }
             if(!string.IsNullOrEmpty(Model.OnTabsLoad))
