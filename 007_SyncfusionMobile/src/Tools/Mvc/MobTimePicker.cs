@@ -166,6 +166,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                 // so its id is the bare name, not name_Wrapper.
                 tpWrapper = RenderNativeInputTag();
             }
+            this.setHtmlAttributes(this.htmlAttributes, tpWrapper);
             return tpWrapper;
         }
 
