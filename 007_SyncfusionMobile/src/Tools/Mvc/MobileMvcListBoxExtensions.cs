@@ -216,9 +216,9 @@ namespace Syncfusion.Mobile.Tools.Mvc
             ListBoxAction<T> actionResult = new ListBoxAction<T>(eachPageDatasource);
             actionResult.ExecuteWebServiceAction(null);
             webserviceModel.Data = eachPageDatasource;
-            // Here Total counts only the current page, at most CollectionSize, not the full
-            // source.
-            webserviceModel.Total = eachPageDatasource.AsQueryable().Count();
+            // Total counts the full source, not only the current page, so the client can tell
+            // how many pages exist.
+            webserviceModel.Total = dataSource.Cast<T>().AsQueryable().Count();
             return webserviceModel;
 
         }
