@@ -109,7 +109,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
                     tbcontainer.Add(li);
                 }
             }
-            HtmlTag div1 = new HtmlTag("div").Id(ID);
+            HtmlTag div1 = new HtmlTag("div").Attributes(htmlAttributes).Id(ID);
             div1.Attributes("data-role", "sf-m-splitpane");
             if (Model.LeftPaneContent.builder != null)
             {
