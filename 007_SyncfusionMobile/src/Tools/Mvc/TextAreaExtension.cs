@@ -47,7 +47,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         {
             // The object cast selects the overload that takes a model, a value and an object, with
             // the value left null.
-            return TextArea(factory, name, model, null, (object)new Dictionary<string, object>());
+            return TextArea(factory, name, model, null, (object)null);
         }
 
         /// <summary>
