@@ -77,7 +77,7 @@ namespace Syncfusion.MVCSnippetsUninstall
                                 // the non-Wow6432Node path. It is read only when both the machine
                                 // key and this HKCU key open. If either is missing, text3 stays
                                 // empty and this version adds no folders.
-                                text3 = Registry.GetValue("HKEY_CURRENT_USER\\" + name + text2, "", null).ToString();
+                                text3 = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\" + name + text2, "", null));
                             }
                         }
                     }
@@ -89,7 +89,7 @@ namespace Syncfusion.MVCSnippetsUninstall
                             registryKey2 = Registry.CurrentUser.OpenSubKey(name + text2, RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
                             if (registryKey2 != null)
                             {
-                                text3 = Registry.GetValue("HKEY_CURRENT_USER\\" + name + text2, "", null).ToString();
+                                text3 = Convert.ToString(Registry.GetValue("HKEY_CURRENT_USER\\" + name + text2, "", null));
                             }
                         }
                     }
