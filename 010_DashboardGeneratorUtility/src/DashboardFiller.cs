@@ -95,7 +95,7 @@ namespace DashboardGeneratorUtility
             if (crrVersionKey != null)
             {
                 //Added for gettting grouped value of each platforms
-                essentialStudioComponents = crrVersionKey.GetValue("Essential Studio") as string;
+                essentialStudioComponents = ((crrVersionKey.GetValue("Essential Studio") as string) ?? string.Empty) + ",";
                 // Every value name under the version key becomes a comma-separated entry. For the
                 // "Essential Studio" value, its data is appended instead of its name. A null value
                 // just adds nothing, because string concatenation treats null as empty.
@@ -108,7 +108,7 @@ namespace DashboardGeneratorUtility
                 }
             }
 
-            // An empty or absent registry list still splits into one empty entry, which hits the
+            // An empty or absent registry list still splits into empty entries, which hit the
             // default case and leaves every is*Installed flag false. Matching ignores case through
             // ToLower, but it still needs the whole entry to match. "ASP.NET MVC" matches, but "
             // ASP.NET MVC" with a leading space does not.
