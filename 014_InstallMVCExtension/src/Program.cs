@@ -65,44 +65,61 @@ using Microsoft.Win32;
             string vsProjectTemplatePath2012 = GetVSProjectTemplates("2012");
 
             // Delete old directory
-            if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual C#\\Syncfusion MVC"))
+            try
             {
-                Directory.Delete(vsProjectTemplatePath2010 + "\\Visual C#\\Syncfusion MVC", true);
-            }
+                if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual C#\\Syncfusion MVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2010 + "\\Visual C#\\Syncfusion MVC", true);
+                }
 
-            if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual Basic\\Syncfusion MVC"))
-            {
-                Directory.Delete(vsProjectTemplatePath2010 + "\\Visual Basic\\Syncfusion MVC", true);
-            }
+                if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual Basic\\Syncfusion MVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2010 + "\\Visual Basic\\Syncfusion MVC", true);
+                }
 
-            if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual C#\\Syncfusion MVC"))
-            {
-                Directory.Delete(vsProjectTemplatePath2012 + "\\Visual C#\\Syncfusion MVC", true);
-            }
+                if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual C#\\Syncfusion MVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2012 + "\\Visual C#\\Syncfusion MVC", true);
+                }
 
-            if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual Basic\\Syncfusion MVC"))
-            {
-                Directory.Delete(vsProjectTemplatePath2012 + "\\Visual Basic\\Syncfusion MVC", true);
-            }
+                if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual Basic\\Syncfusion MVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2012 + "\\Visual Basic\\Syncfusion MVC", true);
+                }
 
-            if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual C#\\SyncfusionMVC"))
-            {
-                Directory.Delete(vsProjectTemplatePath2010 + "\\Visual C#\\SyncfusionMVC", true);
-            }
+                if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual C#\\SyncfusionMVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2010 + "\\Visual C#\\SyncfusionMVC", true);
+                }
 
-            if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual Basic\\SyncfusionMVC"))
-            {
-                Directory.Delete(vsProjectTemplatePath2010 + "\\Visual Basic\\SyncfusionMVC", true);
-            }
+                if (Directory.Exists(vsProjectTemplatePath2010 + "\\Visual Basic\\SyncfusionMVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2010 + "\\Visual Basic\\SyncfusionMVC", true);
+                }
 
-            if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual C#\\SyncfusionMVC"))
-            {
-                Directory.Delete(vsProjectTemplatePath2012 + "\\Visual C#\\SyncfusionMVC", true);
-            }
+                if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual C#\\SyncfusionMVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2012 + "\\Visual C#\\SyncfusionMVC", true);
+                }
 
-            if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual Basic\\SyncfusionMVC"))
+                if (Directory.Exists(vsProjectTemplatePath2012 + "\\Visual Basic\\SyncfusionMVC"))
+                {
+                    Directory.Delete(vsProjectTemplatePath2012 + "\\Visual Basic\\SyncfusionMVC", true);
+                }
+            }
+            catch (Exception ex)
             {
-                Directory.Delete(vsProjectTemplatePath2012 + "\\Visual Basic\\SyncfusionMVC", true);
+                System.Console.WriteLine(ex.Message);
+                if (File.Exists("InstallMVCExtension.log"))
+                {
+                    File.AppendAllText("InstallMVCExtension.log", "\r\n\r\nDate Time : " + System.DateTime.Now.ToString() + "\r\n\r\nError Details : " + ex.Message.ToString() + "\r\n\r\n" + new string('*', 65));
+                }
+                else
+                {
+                    File.WriteAllText("InstallMVCExtension.log", "Date Time : " + System.DateTime.Now.ToString() + "\r\n\r\nError Details : " + ex.Message.ToString() + "\r\n\r\n" + new string('*', 65));
+                }
+
+                IsException = true;
             }
             
             bool isExtensionInstall = true;
