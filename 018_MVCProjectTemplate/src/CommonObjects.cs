@@ -66,16 +66,16 @@ namespace MVCProjectTemplate
         internal string VBASPXStyleManagerScript = "\r\n<% " +
                            "Dim styleManager = Html.Syncfusion.StyleManager " +
                            "\r\nstyleManager.Register(Function(s) s.Add(\"~/Content/Site.css\")) " +
-                           "\r\nstyleManager.Render() " +
                            "\r\nstyleManager.Minify = false " +
-                           "\r\nstyleManager.Combine = false %>\r\n";
+                           "\r\nstyleManager.Combine = false " +
+                           "\r\nstyleManager.Render() %>\r\n";
 
         internal string VBRazorStyleManagerScript = "\r\n@code\r\n " +
                            "Dim styleManager = Html.Syncfusion.StyleManager " +
                            "\r\nstyleManager.Register(Function(s) s.Add(\"~/Content/Site.css\")) " +
-                           "\r\nstyleManager.Render() " +
                             "\r\nstyleManager.Minify = false " +
                             "\r\nstyleManager.Combine = false " +
+                           "\r\nstyleManager.Render() " +
                            "\r\nEnd Code\r\n";
 
         internal string VBASPXScriptManagerScript = "<%= Html.Syncfusion().ScriptManager().Combine(false).Minify(false) %>\r\n";
