@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Reflection;
@@ -42,9 +43,9 @@ namespace MVCProjectTemplate
             // still renders without Themes.xml.
             if (!DesignerProperties.GetIsInDesignMode(new DependencyObject()))
             {
-                // Themes.xml is read from the folder that holds this assembly. CodeBase is a file
-                // URI, so the directory part still carries the URI scheme prefix.
-                XDocument xmlDoc = XDocument.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\Themes.xml");
+                // Themes.xml is read from the folder that holds this assembly. The escaped code base
+                // URI is turned into a local path first.
+                XDocument xmlDoc = XDocument.Load(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath) + "\\Themes.xml");
                 foreach (var item in xmlDoc.Descendants(XName.Get("Theme")))
                 {
                     var name = item.Attribute(XName.Get("name")).Value.ToString();

@@ -82,7 +82,7 @@ namespace MVCProjectTemplate
             {
 				// The catalog is expected next to the executing assembly; if the file is missing,
 				// loading throws and the view model is never built.
-				string AssemlyPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\SyncProductsMVC3.xml";
+				string AssemlyPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath) + "\\SyncProductsMVC3.xml";
 
                 XDocument fixture = XDocument.Load(AssemlyPath);
 				

@@ -138,7 +138,7 @@ namespace MVCProjectTemplate
             sXmlPath = _mvcVersion == "MVC2" ?
                 "\\SyncProductsMVC2.xml" : _mvcVersion == "MVC3" ? "\\SyncProductsMVC3.xml" : "\\SyncProductsMVC4.xml";
 
-            XElement xElement = XElement.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + sXmlPath);
+            XElement xElement = XElement.Load(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath) + sXmlPath);
             // For .NET 4.5 targets the whole XML text has its version strings rewritten. The first
             // Replace turns the "040" part of the Common version into "045". The second changes
             // the derived "340"/"440" forms into "345"/"445". For example, with MVC3, a version
@@ -152,7 +152,7 @@ namespace MVCProjectTemplate
                 string assemblyVersionFormLessVersion = _mvcVersion.Equals("MVC3") ? version.Replace(assembly40, assembly340) : version.Replace(assembly40, assembly440);
                 string assemblyVersionForVersion = _mvcVersion.Equals("MVC3") ? assemblyVersionFormLessVersion.Replace(assembly340, assembly345) : assemblyVersionFormLessVersion.Replace(assembly440, assembly445);
 
-                XDocument itemdetails = XDocument.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + sXmlPath);
+                XDocument itemdetails = XDocument.Load(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath) + sXmlPath);
                 var xDocument = itemdetails.ToString();
                 xDocument = xDocument.Replace(version, assemblyVersionWith45).Replace(assemblyVersionFormLessVersion, assemblyVersionForVersion);
                 itemdetails = XDocument.Parse(xDocument);

@@ -34,8 +34,8 @@ namespace MVCProjectTemplate
             // In the designer no file is read, and the list is empty.
             if (!DesignerProperties.GetIsInDesignMode(new DependencyObject()))
             {
-                // CodeBase is a URI, and the path is built from it by string concatenation.
-                XDocument xmldoc = XDocument.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\Versions.xml");
+                // The escaped code base URI is turned into a local path before the file name is appended.
+                XDocument xmldoc = XDocument.Load(Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath), "Versions.xml"));
                 String nextVersion;
                 foreach (XElement page in xmldoc.Descendants(XName.Get("Version")))
                 {
@@ -58,7 +58,7 @@ namespace MVCProjectTemplate
             string nextVersion = string.Empty;
             if (!DesignerProperties.GetIsInDesignMode(new DependencyObject()))
             {
-                XDocument xmldoc = XDocument.Load(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\Versions.xml");
+                XDocument xmldoc = XDocument.Load(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath) + "\\Versions.xml");
 
                 // Each element overwrites the value, so only the last Version element counts; if
                 // it lacks NextVersion the result is empty.

@@ -48,14 +48,13 @@ namespace MVCProjectTemplate
             // other list falls back to the MVC3 product file.
             if (kind.Equals("{E3E379DF-F4C6-4180-9B81-6769533ABE47};{349c5851-65df-11da-9384-00065b846f21};{fae04ec0-301f-11d3-bf4b-00c04f79efbc}") || kind.Equals("{E3E379DF-F4C6-4180-9B81-6769533ABE47};{349c5851-65df-11da-9384-00065b846f21};{F184B08F-C81C-45F6-A57F-5ABD9991F28F}"))
             {
-               // CodeBase is a file URI, so the directory keeps a "file:" scheme prefix.
-               // XElement.Load accepts that URI form.
-               sXmlPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase) +"\\SyncProductsMVC4.xml";
+               // The escaped code base URI is turned into a local path first.
+               sXmlPath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath) +"\\SyncProductsMVC4.xml";
                 isMVC4 = true;
             }
             else
             {
-                 sXmlPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase) +"\\SyncProductsMVC3.xml";
+                 sXmlPath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().EscapedCodeBase).LocalPath) +"\\SyncProductsMVC3.xml";
             }
         }
         /// <summary>
