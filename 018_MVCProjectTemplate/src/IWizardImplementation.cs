@@ -131,7 +131,7 @@ namespace MVCProjectTemplate
                 ProcessCopy(sourcePackagePath, _solutionPath);
             }
 
-            ProjectItem projItem = dte.Solution.FindProjectItem("Web.config");
+            ProjectItem projItem = wizardproject.ProjectItems.Item("Web.config");
             configPath = (string)projItem.Properties.Item("FullPath").Value;
 
             //If we update the Sync library package, Web.Config file is also need to update. So that, it contains dll file name with version based on the MVC framework

@@ -74,12 +74,17 @@ namespace MVCProjectTemplate
                 }
                 DirectoryCopy(sourceDirectory, targetDirectory, true);
             }
-            // Finds "Web.config" through the whole solution, not only this project.
-            ProjectItem item = _project.DTE.Solution.FindProjectItem("Web.config");
+            // Finds "Web.config" at the root of this project.
+            ProjectItem item = _project.ProjectItems.Item("Web.config");
 
             String path = (string)item.Properties.Item("FullPath").Value;
             XElement xelement = XElement.Load(path);
             XElement compilationSettings = xelement.Element("system.web").Element("compilation").Element("assemblies");
+            if (compilationSettings == null)
+            {
+                compilationSettings = new XElement("assemblies");
+                xelement.Element("system.web").Element("compilation").Add(compilationSettings);
+            }
 
             VSProject vsproj = (VSLangProj.VSProject)_project.Object;
             Reference reference = null; 
@@ -215,7 +220,6 @@ namespace MVCProjectTemplate
                         // The old reference is removed before the new version is added; if the
                         // assembly check fails, it stays removed.
                         vsproj.References.Find(assemblyName).Remove();
-
                         // {1,_subversion} allows a four-digit minor part such as 2040.
                         string pattern = "[V|v]ersion\\s*=\\s*[\\d]{1,2}\\.[\\d]{1,"+_subversion+"}\\.[\\d]{1,2}\\.[\\d]{1,3}";
                         if (m.Value.ToLower().Contains("mvc"))
@@ -306,9 +310,9 @@ namespace MVCProjectTemplate
         internal void RemoveHintPath(string projectFilePath)
         {
             string fileData = File.ReadAllText(projectFilePath);
-            // Removes every HintPath element, including ones that span lines; the file is written
-            // only if one was found.
-            Regex oreg = new Regex(@"<HintPath>([\r\n]|(.*?))*</HintPath>");
+            // Removes every HintPath element that points to a Syncfusion assembly, including ones
+            // that span lines; the file is written only if one was found.
+            Regex oreg = new Regex(@"<HintPath>[^<]*Syncfusion[^<]*</HintPath>");
             MatchCollection match = oreg.Matches(fileData);            
             fileData = oreg.Replace(fileData,"");
             try
