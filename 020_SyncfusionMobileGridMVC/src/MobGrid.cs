@@ -246,13 +246,13 @@ namespace Syncfusion.Mobile.Grid.MVC
              if (MobGridModel.AllowFiltering)
             {
 
-                // ignoreCase takes the descriptor's IsCaseSensitive value as it stands.
+                // ignoreCase takes the negation of the descriptor's IsCaseSensitive value.
                 var filterDescriptors = MobGridModel.Filters.FilterDescriptors.Cast<FilterDescriptor>().Select(f => new
                 {
                     name = f.ColumnName,
                     @operator = f.Operator.ToString().ToLower(),
                     predicate = f.Predicate.ToString().ToLower(),
-                    ignoreCase = f.IsCaseSensitive,
+                    ignoreCase = !f.IsCaseSensitive,
                     value=f.Value
                 });
                 string strFilterDescriptors = "[]";

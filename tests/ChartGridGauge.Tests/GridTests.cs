@@ -45,7 +45,7 @@ namespace ChartGridGauge.Tests
             Assert.Contains(".find(\"#orders\").last().mGrid({\"ID\":\"orders\",\"allowFiltering\":true,\"allowPaging\":true,\"allowSorting\":true,", page);
             Assert.Contains("\"columnMapper\":\"[{\\\"id\\\":\\\"OrderID\\\",\\\"type\\\":\\\"Int32\\\",\\\"headerText\\\":\\\"OrderID\\\",\\\"format\\\":\\\"\\\",\\\"width\\\":-1},{\\\"id\\\":\\\"ShipCity\\\",\\\"type\\\":\\\"String\\\",\\\"headerText\\\":\\\"City\\\"", page);
             Assert.Contains("\"dataSource\":{\"JSONdata\":[{\"OrderID\":10248,\"ShipCity\":\"Reims\"},{\"OrderID\":10249,\"ShipCity\":\"Bern\"},{\"OrderID\":10250,\"ShipCity\":\"Rio\"}]}", page);
-            Assert.Contains("\"filterDescriptors\\\" :[{\\\"name\\\":\\\"ShipCity\\\",\\\"operator\\\":\\\"startswith\\\",\\\"predicate\\\":\\\"or\\\",\\\"ignoreCase\\\":false,\\\"value\\\":\\\"R\\\"}]}\"", page);
+            Assert.Contains("\"filterDescriptors\\\" :[{\\\"name\\\":\\\"ShipCity\\\",\\\"operator\\\":\\\"startswith\\\",\\\"predicate\\\":\\\"or\\\",\\\"ignoreCase\\\":true,\\\"value\\\":\\\"R\\\"}]}\"", page);
             Assert.Contains("\"pageSettings\":{\"allowPaging\":true,\"pageSize\":2,\"currentPage\":2}", page);
             Assert.Contains("\"sortDescriptors\\\" : [{\\\"name\\\":\\\"ShipCity\\\",\\\"dir\\\":\\\"descending\\\"}]", page);
             Assert.Contains("\"tableName\":\"Order\"", page);
@@ -76,7 +76,7 @@ namespace ChartGridGauge.Tests
                 .FilterDescriptors(d => d.Add(o => o.ShipCity).FilterBy(FilterType.EndsWith).Predicate(PredicateType.And).MatchCase(true).FilterValue(new[] { "Rio", "", "Bern", "" }))));
 
             Assert.Contains("\"allowFiltering\":true", page);
-            Assert.Contains("\"filterSettings\":\"{\\\"isCaseSensitive\\\" :true, \\\"filterDescriptors\\\" :[{\\\"name\\\":\\\"ShipCity\\\",\\\"operator\\\":\\\"endswith\\\",\\\"predicate\\\":\\\"and\\\",\\\"ignoreCase\\\":true,\\\"value\\\":\\\"Bern\\\"}]}\"", page);
+            Assert.Contains("\"filterSettings\":\"{\\\"isCaseSensitive\\\" :true, \\\"filterDescriptors\\\" :[{\\\"name\\\":\\\"ShipCity\\\",\\\"operator\\\":\\\"endswith\\\",\\\"predicate\\\":\\\"and\\\",\\\"ignoreCase\\\":false,\\\"value\\\":\\\"Bern\\\"}]}\"", page);
 
             string unfiltered = Render(g => g.Filtering(f => f.AllowFiltering(false)));
             Assert.Contains("\"allowFiltering\":false", unfiltered);
