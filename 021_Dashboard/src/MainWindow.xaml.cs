@@ -1488,7 +1488,8 @@ namespace Dashboard
                 // yet. Each selection change attaches another Loaded handler, and that handler
                 // only sets IsExpanded.
                 var item0 = editionGBar.ItemContainerGenerator.ContainerFromIndex(0) as GroupBarItem;
-                item0.Loaded += gItem_Loaded;
+                if (item0 != null)
+                    item0.Loaded += gItem_Loaded;
             }
             // With a platform selected, the content panels are rebuilt for it. With an edition
             // selected but no platform, only the download panel is shown.
