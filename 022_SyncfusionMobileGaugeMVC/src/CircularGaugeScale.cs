@@ -36,9 +36,9 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// The cap border and the cap background both default to the same colour, so the border
         /// cannot be told apart from the fill until one of them changes.
         /// </summary>
-        private Color m_pointerCapBorder = ColorTranslator.FromHtml("424242");
+        private Color m_pointerCapBorder = ColorTranslator.FromHtml("#424242");
         private double m_pointerCapBorderWidth = 3;
-        private Color m_pointerCapBackground = ColorTranslator.FromHtml("424242");
+        private Color m_pointerCapBackground = ColorTranslator.FromHtml("#424242");
 
         /// <summary>
         /// Each scale owns its own ticks, labels, pointers and ranges collections, and each one
@@ -200,7 +200,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// Gets or sets the CapBorderColor.
         /// Specifies the border color of the pointer cap.
         /// </summary>
-        [DefaultValue(typeof(Color), "424242")]
+        [DefaultValue(typeof(Color), "#424242")]
         public Color CapBorderColor
         {
             // The property name CapBorderColor differs from its field name, m_pointerCapBorder.
@@ -223,7 +223,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// Gets or sets the CapBackgroundColor.
         /// Specifies the background color of the pointer cap.
         /// </summary>
-        [DefaultValue(typeof(Color), "424242")]
+        [DefaultValue(typeof(Color), "#424242")]
         public Color CapBackgroundColor
         {
             get { return m_pointerCapBackground; }
