@@ -32,14 +32,14 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// Gets or sets the BorderColor.
         /// Specifies the border of the element.
         /// </summary>
-        [DefaultValue(typeof(Color), "727272")]
+        [DefaultValue(typeof(Color), "#727272")]
         [Description("Gets or sets the border brush of the element.")]
         [Bindable(true)]
         [Editor(typeof(Color), typeof(UITypeEditor))]
         [Browsable(true)]
         public virtual System.Drawing.Color BorderColor
         {
-            // The default is parsed from "727272" by ColorTranslator.FromHtml, which is also the
+            // The default is parsed from "#727272" by ColorTranslator.FromHtml, which is also the
             // value the DefaultValue attribute names.
             get { 
                 return m_cBorderColor;                
@@ -96,10 +96,10 @@ namespace Syncfusion.Mobile.Gauge.MVC
         #region Private Fields
         double m_dOpacity = double.NaN;
         /// <summary>
-        /// This string has no leading '#', so the default colour depends on how
-        /// ColorTranslator.FromHtml parses it.
+        /// This string has a leading '#', so ColorTranslator.FromHtml parses it
+        /// as a hexadecimal RGB colour.
         /// </summary>
-        Color m_cBorderColor = ColorTranslator.FromHtml("727272");
+        Color m_cBorderColor = ColorTranslator.FromHtml("#727272");
         Color m_cBackgroundColor = Color.White;
         double m_borderWidth = 1.5;
         #endregion
