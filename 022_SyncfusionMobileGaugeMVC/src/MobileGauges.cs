@@ -1008,11 +1008,11 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// The segment, text and shadow colours all start from the same colour string as their
         /// DefaultValue attributes.
         /// </summary>
-        private Color m_segmentColor = System.Drawing.ColorTranslator.FromHtml("232323");
-        private Color m_textColor = System.Drawing.ColorTranslator.FromHtml("232323");
+        private Color m_segmentColor = System.Drawing.ColorTranslator.FromHtml("#232323");
+        private Color m_textColor = System.Drawing.ColorTranslator.FromHtml("#232323");
         private Point _location;
         private Font m_font;
-        private Color m_shadowColor = System.Drawing.ColorTranslator.FromHtml("232323");
+        private Color m_shadowColor = System.Drawing.ColorTranslator.FromHtml("#232323");
         private double m_characterOpacity = 1;
         private bool m_enableCustomFont;
         /// <summary>
@@ -1064,7 +1064,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// Gets or sets the color for the LED segments 
         /// </summary>
         /// <value>The segment color.</value>   
-        [DefaultValue(typeof(Color), "232323")]
+        [DefaultValue(typeof(Color), "#232323")]
         public virtual Color SegmentColor
         {
             get { return m_segmentColor; }
@@ -1075,7 +1075,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// Gets or sets the text color for digital gauge
         /// </summary>
         /// <value>Text Color</value>    
-        [DefaultValue(typeof(Color), "232323")]
+        [DefaultValue(typeof(Color), "#232323")]
         public virtual Color TextColor
         {
             get { return m_textColor; }
@@ -1152,7 +1152,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// Gets or sets the define the shadow color of the LED segments
         /// </summary>
         /// <value>The Shadow Color.</value> 
-        [DefaultValue(typeof(Color), "232323")]
+        [DefaultValue(typeof(Color), "#232323")]
         public virtual Color ShadowColor
         {
             get { return m_shadowColor; }
