@@ -95,7 +95,7 @@ namespace Syncfusion.Mobile.Chart.MVC
 		public string RenderControl()
         {   
             HtmlTag control = 
-                new HtmlTag("div").Id(ID);
+                new HtmlTag("div").Attributes(htmlAttributes).Id(ID);
 
 			RegisterResources();
 			return control.ToString();

@@ -70,10 +70,10 @@ namespace Syncfusion.Mobile.Gauge.MVC
         {
             //Registering resources to be in the same page
             RegisterResources();
-            // Only an empty div carrying the id is emitted; the id is what ties the element to the
-            // registered resources, so it must be unique on the page.
+            // An empty div carrying the caller's attributes and the id is emitted; the id is what
+            // ties the element to the registered resources, so it must be unique on the page.
             HtmlTag tag = new HtmlTag("div")
-      .Id(ID);     
+      .Attributes(htmlAttributes).Id(ID);     
 
             return tag.ToString();
         }

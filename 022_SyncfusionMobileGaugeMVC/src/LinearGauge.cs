@@ -64,7 +64,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         public string RenderControl()
         {
             RegisterResources();
-            Syncfusion.Mobile.Shared.MVC.Html.HtmlTag div = new Syncfusion.Mobile.Shared.MVC.Html.HtmlTag("div").Id(ID);
+            Syncfusion.Mobile.Shared.MVC.Html.HtmlTag div = new Syncfusion.Mobile.Shared.MVC.Html.HtmlTag("div").Attributes(htmlAttributes).Id(ID);
             return div.ToString();
         }
 

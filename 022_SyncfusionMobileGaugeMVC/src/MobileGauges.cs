@@ -912,9 +912,9 @@ namespace Syncfusion.Mobile.Gauge.MVC
             // by the time the caller writes the output.
             this.RegisterResources();
             var tag = new HtmlTag("div")
-             .Id(this.ID);
+             .Attributes(this.htmlAttributes).Id(this.ID);
 
-            // Only an empty div with the control id is emitted. Drawing is left to the registered
+            // Only an empty div with the caller's attributes and the control id is emitted. Drawing is left to the registered
             // client script.
             return tag.ToString();
         }

@@ -91,7 +91,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
             // the descriptor by ID, so a second gauge with the same ID on one page competes for
             // that key.
             RegisterResources();
-            Syncfusion.Mobile.Shared.MVC.Html.HtmlTag tag = new Syncfusion.Mobile.Shared.MVC.Html.HtmlTag("div").Id(this.ID);
+            Syncfusion.Mobile.Shared.MVC.Html.HtmlTag tag = new Syncfusion.Mobile.Shared.MVC.Html.HtmlTag("div").Attributes(this.htmlAttributes).Id(this.ID);
             return tag.ToString();
         }
 
