@@ -176,9 +176,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// <returns>RollingGaugeBuilder Object.</returns>
         public virtual RollingGaugeBuilder SegmentBorderColor(Color color)
         {
-            // SegmentBorderColor writes SegmentBackground, the same property SegmentBackground
-            // sets, so whichever of the two is called last wins.
-            this.Model.SegmentBackground = color;
+            this.Model.SegmentBorderColor = color;
             return this;
         }
 
