@@ -299,6 +299,9 @@ namespace CustomActions.Tests
                 string installed = @"SOFTWARE\Syncfusion\Essential Suite\InstalledVersions\11.3.0.30";
                 box.SetValue("LocalMachine", installed, "", box.Root + "/studio/");
                 box.SetValue("CurrentUser", installed, "", box.Root + "/studio/");
+                // A version listed in both hives without an install root adds no folders.
+                box.SetValue("LocalMachine", installed + "1", "Other", "x");
+                box.SetValue("CurrentUser", installed + "1", "Other", "x");
                 Run(box, "SyncfusionMVCSnippetsUninstall", "UninstallSnippetsEntries", null, "ProductVersion=" + Version);
 
                 Assert.Equal(box.Root + @"/studio/Utilities\Extensions\Snippets\Syncfusion\HTML\Syncfusion ASP.NET MVC 4\", Value(box, "CurrentUser", VS + "10.0_Config\\Languages\\CodeExpansions\\HTML\\Paths", "Syncfusion ASP.NET MVC 4"));

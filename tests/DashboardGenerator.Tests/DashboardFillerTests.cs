@@ -70,6 +70,10 @@ namespace DashboardGenerator.Tests
             Touch("studio/Utilities/Report Builder/Report Builder.exe");
             Assert.Null(Edition(new DashboardFiller().dashboard, "Add-ons"));
 
+            // The studio folder is kept once read: from here on "Essential Studio" is the key's one value.
+            Registry.LocalMachine.OpenSubKey(VersionKey, true).DeleteValue("");
+            Assert.Null(Edition(new DashboardFiller().dashboard, "Add-ons"));
+
             Set(VersionKey, "Essential Studio", "WPF");
             Platforms addOns = Edition(new DashboardFiller().dashboard, "Add-ons").Platforms;
 

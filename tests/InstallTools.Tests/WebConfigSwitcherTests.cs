@@ -118,6 +118,26 @@ namespace InstallTools.Tests
         }
 
         [Fact]
+        public void VS2010MobileKeepsTheSharedPoolOfTheMvcSamplesAndRegistersTheMobileAppOnIt()
+        {
+            using (var box = Setup("4.5.50709"))
+            {
+                // A comment right under the root, before appSettings.
+                box.File("samples/Mobile Web/MVC/Mobile/Web_2012.config", "<configuration><!--2012--><appSettings><add key=\"FrameWork\" value=\"4.0\" /></appSettings></configuration>");
+                Assert.Equal(0, Run(box, "VS2010 mobile"));
+
+                Assert.Equal("2012 4.5", Config(box, "Mobile Web/MVC/Mobile"));
+                string[] calls = box.CallLines();
+                Assert.DoesNotContain("appcmd.exe delete apppool syncfusion_samples", calls);
+                Assert.Equal(new[]
+                {
+                    "appcmd.exe add apppool /name:syncfusion_samples /managedPipelineMode:Integrated /processModel.identityType:LocalSystem /managedRunTimeVersion:v4.0 /enable32BitAppOnWin64:true",
+                    "appcmd.exe add app /site.name:Default Web Site /path:/sfmvcmobilesamplebrowser /physicalPath:" + box.Root + @"/samples/Mobile Web\MVC\Mobile /applicationPool:syncfusion_samples",
+                }, calls.Where(c => c.StartsWith("appcmd.exe add")));
+            }
+        }
+
+        [Fact]
         public void Framework40AloneTakesThe2010ConfigAndKeepsFrameWork40()
         {
             using (var box = Setup("4.0.30319"))

@@ -59,6 +59,19 @@ namespace MobileControls.Tests
         }
 
         [Fact]
+        public void ListBoxHtmlActionAnswersAPostedChildRequestWithSortingOn()
+        {
+            var cities = new List<City> { new City { Text = "Oslo" } };
+            ActionResult result = cities.ListBoxHtmlAction<City>(d => d.MapTo<City>(b => b.ItemDataBound((item, city) => { item.Text = city.Text; item.PrimaryKeyValue = 1; })));
+            var view = new Views(form: new NameValueCollection { { "ListBoxRequestParams", "{\"RequestType\":3,\"RenderMode\":\"IOS\",\"ShowCorners\":false,\"LoadOnDemand\":true,\"EnableFiltering\":false,\"EnableSorting\":true,\"CustomCss\":\"\",\"ListItemStyle\":\"normal\",\"SubNavigation\":false,\"PrimaryKey\":1,\"Title\":\"\",\"ID\":\"cities\"}" } });
+            System.Web.HttpContext.Current.Request.RequestType = "POST";
+
+            result.ExecuteResult(view.Controller);
+
+            Assert.StartsWith("<div id=\"child_1\"", view.Context.Response.Output.ToString());
+        }
+
+        [Fact]
         public void ListBoxJsonActionAnswersWithTheRequestedPage()
         {
             var cities = new[] { "A", "B", "C", "D", "E" }.Select(t => new City { Text = t }).ToList();
@@ -85,6 +98,10 @@ namespace MobileControls.Tests
             string json = AutoCompleteRequest("{\"ListSize\":5,\"RightToLeft\":false,\"FilterType\":\"contains\",\"DataFetch\":0,\"ActionMode\":\"client\",\"CaseSensitive\":true,\"QueryString\":\"an\"}", true);
 
             Assert.Equal("{\"JSONdata\":[{\"Text\":\"Bangladesh\",\"ImageUrl\":\"\"},{\"Text\":\"Bhutan\",\"ImageUrl\":\"\"},{\"Text\":\"Japan\",\"ImageUrl\":\"\"}]}", json);
+
+            // Without case, neither the items' nor the query's letter case counts.
+            json = AutoCompleteRequest("{\"ListSize\":5,\"RightToLeft\":false,\"FilterType\":\"contains\",\"DataFetch\":0,\"ActionMode\":\"client\",\"CaseSensitive\":false,\"QueryString\":\"AN\"}", true);
+            Assert.Equal("{\"JSONdata\":[{\"Text\":\"Andorra\",\"ImageUrl\":\"\"},{\"Text\":\"Bangladesh\",\"ImageUrl\":\"\"},{\"Text\":\"Bhutan\",\"ImageUrl\":\"\"},{\"Text\":\"Japan\",\"ImageUrl\":\"\"}]}", json);
         }
     }
 }

@@ -79,6 +79,14 @@ namespace MobileControls.Tests
             var bound = new Views();
             bound.For(new Person { Gender = "F" }).MobSyncfusion().RadioButtonFor(p => p.Gender, "M").Render();
             Assert.Equal("<div class=\"sf-m-ios sf-m-radbtn\"><input data-rendermode=\"ios\" data-rendertype=\"normal\" data-role=\"sf-m-radiobutton\" id=\"Gender\" name=\"Gender\" type=\"radio\" value=\"M\" /></div>", bound.Output.ToString());
+
+            // Bound to the value it carries, the button is checked in either mode.
+            var native = new Views();
+            native.For(new Person { Gender = "M" }).MobSyncfusion().RadioButtonFor(p => p.Gender, "M").Render();
+            Assert.Contains("checked=\"checked\"", native.Output.ToString());
+            var normal = new Views();
+            normal.For(new Person { Gender = "M" }).MobSyncfusion().RadioButtonFor(p => p.Gender, "M").RenderMode(RenderMode.Normal).Render();
+            Assert.Contains("checked=\"checked\"", normal.Output.ToString());
         }
 
         [Fact]
@@ -116,6 +124,12 @@ namespace MobileControls.Tests
             Assert.Contains("<input id=\"country\" name=\"country\" class=\"acinput sf-font-normal\"", html);
             Assert.Contains("data-casesensitve=\"true\"", html);
             Assert.Contains("data-filtertype=\"contains\"", html);
+
+            // The model error, which echoes what was posted, is written as text.
+            var posted = new Views();
+            posted.Html.ViewData.ModelState.AddModelError("country", "The value '<b>' is not valid.");
+            posted.Html.MobSyncfusion().AutoCompleteTextBox("country").RenderMode(RenderMode.Normal).Render();
+            Assert.Contains("The value &#39;&lt;b&gt;&#39; is not valid.", posted.Output.ToString());
         }
 
         [Fact]
@@ -139,6 +153,12 @@ namespace MobileControls.Tests
             view.Html.MobSyncfusion().ActionLink("About us", "About").RenderMode(RenderMode.Normal).Render();
 
             Assert.Equal("<span class=\"sf-btn sf-m-normal sf-btn-corner-all sf-span sf-font\"><a class=\"sf-btn  sf-btn-corner-all sf-action-link sf-shadow sf-m-blackblueberry sf-state-default sf-halink\" data-mode=\"server\" data-rendermode=\"normal\" data-role=\"sf-m-actionlink\" href=\"/Home/About\">About us</a></span>", view.Output.ToString());
+
+            // Another controller without route values, and the caller's own class.
+            var other = new Views();
+            other.Html.MobSyncfusion().ActionLink("Tools", "Tools", "Mobile", (System.Web.Routing.RouteValueDictionary)null, new Dictionary<string, object> { { "class", "wide" } }).RenderMode(RenderMode.Normal).Render();
+            Assert.Contains("sf-halink wide\"", other.Output.ToString());
+            Assert.Contains("href=\"/Mobile/Tools\"", other.Output.ToString());
         }
 
         [Fact]
