@@ -3,108 +3,103 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Syncfusion.Install.Utils;
 
-
 namespace Syncfusion.Install.Utils
 {
-    /// <summary>
-    /// Launches the mobile MVC samples on a development web server chosen from the framework
-    /// version and the server files found on disk.
-    /// </summary>
-    public class LaunchSampleBrowserMVC
+    class Program
     {
         /// <summary>
-        /// Static fields set by the constructor, so the static LaunchBrowser reads whatever the
-        /// last constructed instance stored.
+        /// Read once at type load and passed to the launcher as the version.
         /// </summary>
-        private static string versionNumber = "";
-        private static string es_samples_path = "";
-        public LaunchSampleBrowserMVC (string esVersion, string esSamplesPath)
+        static string currentVersion = EssentialStudio.CurrentVersion.VersionNumber;
+
+
+        static void Main(string[] args)
         {
-            versionNumber = esVersion;
-            es_samples_path = esSamplesPath;
-        }
-
-        public static void LaunchBrowser(string webDevPath)
-        {
-            string path = "mobile";
-            // Random port from 1001 to 19999; nothing checks that it is free before the server is
-            // started.
-            string port = string.Format("{0}", new Random().Next(1001, 20000));
-            // Only the first two arguments are used, so the path is the samples path plus
-            // "MVC\mobile"; versionNumber plays no part in it.
-            string inputPath = string.Format("{0}MVC\\{1}", es_samples_path, path,versionNumber);
-            string executable = "WebDev.WebServer.EXE";
-            try
+            // MVC 4 is required; without it only a message is shown.
+            if (ASPMVC.IsMVC4Installed)
             {
-                // On framework 4 the 4.0 server is preferred when it exists in webDevPath;
-                // otherwise the 2.0 name is used without checking that it exists.
-                if (EssentialStudio.GetCurrentTargetFrameworkVersion() == FrameworkVersion.V4)
+                // A minimal install always uses the development server, skipping the IIS checks.
+                if (EssentialStudio.IsMinimalInstall())
                 {
-                    if (System.IO.File.Exists(webDevPath + "\\" + "WebDev.WebServer40.EXE"))
-                    {
-                        executable = "WebDev.WebServer40.EXE";
-                    }
-                    else
-                    {
-                        executable = "WebDev.WebServer20.EXE";
-                    }
-                }
-                else if (System.IO.File.Exists(webDevPath + "\\" + "WebDev.WebServer.EXE"))
-                {
-                    executable = "WebDev.WebServer.EXE";
-                }
-
-                // Starting a new WebDev.WebServer Process.
-                Process webDevProcess = new Process();
-                webDevProcess.StartInfo.FileName = executable;
-                webDevProcess.StartInfo.WorkingDirectory = webDevPath;
-                // The virtual path is always "/", so the browser URL below needs no application
-                // segment.
-                webDevProcess.StartInfo.Arguments = string.Format("/port:{0} /path:\"{1}\" /vpath:\"/{2}\"", port, inputPath, string.Empty);
-                webDevProcess.StartInfo.CreateNoWindow = true;
-                webDevProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                webDevProcess.Start();
-
-                // Waiting on webserver to startup and then launching a browser process.
-                System.Threading.Thread.Sleep(new TimeSpan(0, 0, 10));
-                webDevProcess.StartInfo.CreateNoWindow = true;
-                webDevProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                System.Diagnostics.Process.Start(string.Format("http://localhost:{0}/", port));
-            }
-            catch (Exception ex)
-            {
-                // Failures are only written to the console, so a windowed run shows the user
-                // nothing.
-                Console.WriteLine(ex.Message + "\n\n" + ex.StackTrace);
-            }
-        }
-
-        public void LaunchSampleBrowser()
-        {
-            // Framework 4 picks the 2012 server if present, then 2010; every other case falls back
-            // to 2008.
-            if (ASPServer.IsASPServerInstalled)
-            {
-                ASPServerVersion version = ASPServerVersion.VisualStudio2012;
-                if (EssentialStudio.GetCurrentTargetFrameworkVersion() == FrameworkVersion.V4 && ASPServer.IsVS2012ASPServerInstalled)
-                {
-                    version = ASPServerVersion.VisualStudio2012;
-                }
-                else if (EssentialStudio.GetCurrentTargetFrameworkVersion() == FrameworkVersion.V4 && ASPServer.IsVS2010ASPServerInstalled)
-                {
-                    version = ASPServerVersion.VisualStudio2010;
+                    StartProcess(StartupMode.MVC, currentVersion);
                 }
                 else
                 {
-                    version = ASPServerVersion.VisualStudio2008;
+
+                    string arguments = string.Empty;
+
+                    // IIS is preferred; the samples are expected to be hosted under
+                    // "sfmvcmobilesamplebrowser" on the configured IIS port.
+                    if (IIS.IsIIS70Installed || IIS.IsIIS75Installed)
+                    {
+                        arguments = string.Format("http://localhost:" + IIS.IISPortNo + "/{0}", "sfmvcmobilesamplebrowser");
+                        StartProcess(StartupMode.IIS, arguments);
+                    }
+                    else if (IDE.IsVS2013Installed)
+                    {
+                        string samplesPath = null;
+                        // PROGRAMFILES is read as is; in a 32-bit process on 64-bit Windows this
+                        // points to the x86 folder.
+                        string programFilesx86 = System.Environment.GetEnvironmentVariable("PROGRAMFILES");
+                        string iisExpress = programFilesx86 + "\\IIS Express\\iisexpress.exe";
+                        if (System.IO.File.Exists(iisExpress))
+                        {
+                            samplesPath = EssentialStudio.CurrentVersion.SamplesPath + @"Mobile Web\";
+                            string port = string.Format("{0}", new Random().Next(1001, 20000));
+                            // The version argument is unused; the path ends in "MVC\Mobile".
+                            string inputPath = string.Format(@"{0}MVC\{1}", samplesPath, "Mobile", currentVersion);
+                            arguments = string.Format("/path:\"{0}\" /port:{1}", inputPath, port);
+                            System.Diagnostics.Process webDevProcess = new System.Diagnostics.Process();
+                            webDevProcess.StartInfo.FileName = iisExpress;
+                            webDevProcess.StartInfo.Arguments = arguments;
+                            webDevProcess.StartInfo.CreateNoWindow = true;
+                            webDevProcess.StartInfo.UseShellExecute = false;
+                            webDevProcess.Start();
+                            // The browser opens at once with no wait, so the first request can
+                            // come before IIS Express is listening.
+                            System.Diagnostics.Process.Start("http://localhost:" + port);
+                        }
+                        else
+                        {
+                            MessageBox.Show("Please install IIS Express to run the Mobile MVC Sample Browser.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                    }
+                    else
+                        StartProcess(StartupMode.MVC, currentVersion);
+
                 }
-                // LaunchBrowser only needs the folder that holds the server executable, not the
-                // file itself.
-                System.IO.FileInfo file = new System.IO.FileInfo(ASPServer.GetASPServerPath(version));
-                Syncfusion.Install.Utils.LaunchSampleBrowserMVC.LaunchBrowser(file.Directory.FullName);
             }
             else
-                MessageBox.Show("Please install IIS(7.0 or 7.5) or Visual Studio(2008 or higher) to run the Mobile MVC Sample Browser.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Please install ASP.NET MVC 4 to run the Mobile MVC Sample Browser.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }    
+
+        /// <summary>
+        /// IIS and IISExpress modes treat arguments as a URL to open; MVC mode ignores it and uses
+        /// the samples path.
+        /// </summary>
+        private static void StartProcess(StartupMode mode, string arguments)
+        {
+            string webDevPath = null;
+            if (mode == StartupMode.IIS)
+            {
+                System.Diagnostics.Process.Start(arguments);
+            }
+            if (mode == StartupMode.IISExpress)
+            {
+                System.Diagnostics.Process.Start(arguments);
+            }
+            if (mode == StartupMode.MVC)
+            {
+                webDevPath = EssentialStudio.CurrentVersion.SamplesPath;
+                // With no samples path nothing starts and no message is shown.
+                if (!string.IsNullOrEmpty(webDevPath))
+                {
+                    webDevPath += @"Mobile Web\";
+                    LaunchSampleBrowserMVC mvcSampleBrowser = new LaunchSampleBrowserMVC(currentVersion, webDevPath);
+                    mvcSampleBrowser.LaunchSampleBrowser();
+                }
+            }
         }
+
     }
 }
