@@ -198,10 +198,6 @@ namespace Syncfusion.Mobile.Shared.MVC
             }
             return null;
         }
-        private static bool EvalBoolean(HtmlHelper htmlHelper, string key)
-        {
-            return Convert.ToBoolean(htmlHelper.ViewData.Eval(key), CultureInfo.InvariantCulture);
-        }
         
         /// <summary>
         /// Set attributes for output render
