@@ -83,6 +83,36 @@ namespace MobileControls.Tests
         }
 
         [Fact]
+        public void ListBoxWebServiceActionAnswersWithThePageAndTheWholeCount()
+        {
+            var cities = new[] { "Oslo", "Rome", "Bern", "Lima", "Kyiv" }.Select(t => new City { Text = t }).ToList();
+            // A web service has no controller context: the helper reads the current request, made
+            // here after the view's setup of System.Web.
+            new Views();
+            System.Web.HttpContext.Current = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://localhost/", "ClientObject={}&ListBoxRequestParams=" + System.Uri.EscapeDataString("{\"RequestType\":2,\"EnableSorting\":false}")), new System.Web.HttpResponse(System.IO.TextWriter.Null));
+
+            ListBoxWebService answer = cities.ListBoxWebServiceAction<City>(new ListBoxParams { CollectionCount = 2, CollectionSize = 2 });
+
+            Assert.Equal(new[] { "Bern", "Lima" }, answer.Data.Cast<City>().Select(c => c.Text));
+            Assert.Equal(5, answer.Total);
+            Assert.Equal("application/json", System.Web.HttpContext.Current.Response.ContentType);
+        }
+
+        [Fact]
+        public void IOSListBoxHtmlActionWritesTheItemsAndDividersAsAnIOSList()
+        {
+            var view = new Views();
+            ActionResult result = new ListBoxParams { ItemsCollection = "[{\"Text\":\"Oslo\"},{\"Text\":\"Rome\",\"ItemType\":1}]" }.IOSListBoxHTMLAction();
+
+            result.ExecuteResult(view.Controller);
+
+            Assert.Equal(
+                "<ul class=\"sf-lb sf-state-default\"><li class=\"sf-lb-cor-none sf-lb-item sf-state-default\"><div class=\"sf-item-inner\"><div class=\"sf-item-text\"><a class=\"sf-lb-link sf-font-ios sf-font-normal\"><span class=\"sf-lb-text\">Oslo</span></a></div></div></li>"
+                + "<li class=\"sf-lb-divider\" id=\"\">Rome</li></ul>",
+                view.Context.Response.Output.ToString());
+        }
+
+        [Fact]
         public void AutoCompleteHtmlActionSuggestsWhatStartsWithTheQueryInAnyCase()
         {
             string json = AutoCompleteRequest("{\"ListSize\":5,\"RightToLeft\":false,\"FilterType\":\"startswith\",\"DataFetch\":0,\"ActionMode\":\"server\",\"CaseSensitive\":false,\"QueryString\":\"ba\",\"ID\":\"country\",\"RenderMode\":\"Normal\",\"AutoFormat\":\"DarkNight\",\"AndroidMode\":\"dark\"}", false);

@@ -165,6 +165,20 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// <param name="context">The context in which the result is executed. The context information includes the controller, HTTP content, request context, and route data.</param>
         public void ExecuteListBoxResult(ControllerContext context)
         {
+            // The web-service helpers give no controller context, so the list box's request is
+            // read from the current request.
+            HttpRequest request = HttpContext.Current.Request;
+            if (request.RequestType == "GET")
+            {
+                RequestArgs = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(HttpUtility.HtmlDecode(request.QueryString["ListBoxRequestParams"]));
+                clientObject = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(HttpUtility.HtmlDecode(request.QueryString["ClientObject"]));
+            }
+            else
+            {
+                RequestArgs = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(request.Form["ListBoxRequestParams"]);
+                if (Convert.ToInt32(RequestArgs["RequestType"]) == 1)
+                    clientObject = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(request.Form["ClientObject"]);
+            }
         }
 
         private const int MaxJsonDataLength = 2147483647;
@@ -401,6 +415,11 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// <param name="context">The context in which the result is executed. The context information includes the controller, HTTP content, request context, and route data.</param>
         public override void ExecuteResult(ControllerContext context)
         {
+            ViewDataDictionary view = new ViewDataDictionary();
+            ViewContext viewContext = new ViewContext(context, new WebFormView(context, (context.RouteData.Values["action"].ToString())), view, new TempDataDictionary(), new StringWriter());
+            MobListBox listBox = new MobListBox(new HtmlHelper(viewContext, new Syncfusion.Mobile.Shared.MVC.ListBox.ListDataContainer() { ViewData = view }));
+            listBox.Model.RenderMode = RenderMode.IOS;
+            context.HttpContext.Response.Output.Write(listBox.RenderList("ul", ListBoxCollection).ToString());
         }
 
         private List<ListBoxItem> wr;

@@ -89,6 +89,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         public MobListBox(HtmlHelper htmlHelper)
         {
             Model = new MobListBoxModel();
+            this.htmlHelper = htmlHelper;
         }
         #endregion
 
