@@ -167,11 +167,20 @@ namespace Syncfusion.Mobile.Tools.Mvc
         {
             // The web-service helpers give no controller context, so the list box's request is
             // read from the current request.
-            HttpRequest request = HttpContext.Current.Request;
-            if (request.RequestType == "GET")
+            ReadRequest(new HttpRequestWrapper(HttpContext.Current.Request));
+        }
+
+        /// <summary>
+        /// Reads the list box's request parameters, and the client object that comes with them.
+        /// </summary>
+        private void ReadRequest(HttpRequestBase request)
+        {
+            if (HttpContext.Current.Request.RequestType == "GET")
             {
-                RequestArgs = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(HttpUtility.HtmlDecode(request.QueryString["ListBoxRequestParams"]));
-                clientObject = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(HttpUtility.HtmlDecode(request.QueryString["ClientObject"]));
+                string array1 = HttpUtility.HtmlDecode(request.QueryString["ListBoxRequestParams"]);
+                string array2 = HttpUtility.HtmlDecode(request.QueryString["ClientObject"]);
+                RequestArgs = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(array1);
+                clientObject = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(array2);
             }
             else
             {
@@ -190,20 +199,7 @@ namespace Syncfusion.Mobile.Tools.Mvc
         /// <param name="Data">DataBinding function for list box action.</param>
         public void ExecuteListBoxResult(ControllerContext context, Action<DataBindingFactory<ListBoxItem>> Data)
         {
-            string array1, array2;
-            if (HttpContext.Current.Request.RequestType == "GET")
-            {
-                array1 = HttpUtility.HtmlDecode(context.HttpContext.Request.QueryString["ListBoxRequestParams"]);
-                array2 = HttpUtility.HtmlDecode(context.HttpContext.Request.QueryString["ClientObject"]);
-                RequestArgs = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(array1);
-                clientObject = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(array2);
-            }
-            else
-            {
-                RequestArgs = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(context.HttpContext.Request.Form["ListBoxRequestParams"]);
-                if (Convert.ToInt32(RequestArgs["RequestType"]) == 1)
-                    clientObject = (Dictionary<string, object>)(new JavaScriptSerializer()).DeserializeObject(context.HttpContext.Request.Form["ClientObject"]);
-            }
+            ReadRequest(context.HttpContext.Request);
             string splStLBHeaderItem;
             DataItemContainer<ListBoxItem> container;
             if (Convert.ToInt32(RequestArgs["RequestType"]) == 3)
