@@ -231,6 +231,9 @@ namespace Syncfusion.Mobile.Chart.MVC
             
             string zoom = JCC.SerilaizeObject(Model.Zooming);
             scriptDescriptor.AddProperty("zooming", serializer.Deserialize(CamelCaseJsonConvertor.ConvertToCamelCase(zoom), typeof(object)));
+
+            string crossHair = JCC.SerilaizeObject(Model.CrossHair);
+            scriptDescriptor.AddProperty("crossHair", serializer.Deserialize(CamelCaseJsonConvertor.ConvertToCamelCase(crossHair), typeof(object)));
             
             scriptDescriptor.AddProperty("textColor",ColorTranslator.ToHtml( Model.TextColor));
             scriptDescriptor.AddProperty("needResize", Model.NeedResize);

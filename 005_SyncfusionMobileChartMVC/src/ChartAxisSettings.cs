@@ -572,6 +572,12 @@ namespace Syncfusion.Mobile.Chart.MVC
             }
         }
         /// <summary>
+        /// Determines whether the point is an empty point.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool isEmpty { get; set; }
+
+        /// <summary>
         /// Used to bind the custom texts to point.
         /// </summary> 
         public string Text
@@ -926,12 +932,13 @@ namespace Syncfusion.Mobile.Chart.MVC
     }
 
     /// <summary>
-    /// Crosshair settings, hidden by default; the marker object exists from construction.
+    /// Crosshair settings, hidden by default; the marker and line objects exist from construction.
     /// </summary>
     public class CrossHair
     {
         private bool m_visible = false;
         private Marker m_marker = new Marker();
+        private Line m_line = new Line();
         private string m_toolTipTemplate = string.Empty;
         private bool m_moveToArea = false;
 
@@ -988,6 +995,15 @@ namespace Syncfusion.Mobile.Chart.MVC
         {
             get { return m_marker; }
             set { m_marker = value; }
+        }
+
+        /// <summary>
+        /// Getting and setting the crosshair line
+        /// </summary>
+        public Line Line
+        {
+            get { return m_line; }
+            set { m_line = value; }
         }
     }
     public class Line

@@ -78,9 +78,8 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <returns>Returns marker value.</returns>
         public CrossHairBuilder Line(Action<LineBuilder> marker)
         {
-            // This Line is created fresh and never attached to the model, so Width and Color set
-            // here have no effect on the chart.
-            LineBuilder line = new LineBuilder();
+            // The crosshair's own Line object is edited in place, as the Marker is.
+            LineBuilder line = new LineBuilder(this.model.CrossHair.Line);
             marker.Invoke(line);
             return this;
         }

@@ -17,6 +17,14 @@ namespace Syncfusion.Mobile.Chart.MVC
         }
 
         /// <summary>
+        /// Edits the given line value.
+        /// </summary>
+        public LineBuilder(Line line)
+        {
+            m_line = line;
+        }
+
+        /// <summary>
         /// Use to set the width value.
         /// </summary>
         /// <param name="width">Receives width value.</param>

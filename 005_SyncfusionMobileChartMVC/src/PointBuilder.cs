@@ -177,9 +177,9 @@ namespace Syncfusion.Mobile.Chart.MVC
         /// <param name="isempty">Pass the Boolean value</param> 
         public IPointBuilder IsEmpty(bool isempty)
         {
-            // This flag is kept on the builder and not on m_Point, so it applies to the builder
-            // rather than to any single point.
+            // Marks the current point, the one the last Add made.
             isEmpty = isempty;
+            m_Point.isEmpty = isempty;
             return this;
         }
         /// <summary>

@@ -99,7 +99,7 @@ namespace MVCProjectTemplate
             if (versionCheck >= 112)
             {
                 defaultVersion = mvcAssemblyVersion.Insert(4, "040");
-                if (_project.DTE.Version == "11.0")
+                if (_project.DTE.Version != "10.0")
                 {
                     defaultVersion = mvcAssemblyVersion.Insert(4, "045");
                 }

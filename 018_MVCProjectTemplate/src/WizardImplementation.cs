@@ -499,14 +499,13 @@ namespace MVCProjectTemplate
                     else
                         File.AppendAllText(tempPath, reader.ReadToEnd());
                     ProjectItem pItem = null;
+                    ProjectItems projectItems = _projectItems;
                     foreach (string p in targetFolder.Split('\\'))
                     {
                         pItem = GetProjectItem(_project, pItem, p);
-                        // Advances the shared _projectItems field into each folder of
-                        // targetFolder, so after the loop it points at the innermost folder. A
-                        // second call with the same targetFolder would look for "Views" inside
-                        // that folder and not at the project root.
-                        _projectItems = _projectItems.Item(p).ProjectItems;
+                        // Walks from the project root into each folder of targetFolder, so after
+                        // the loop it holds the innermost folder's items.
+                        projectItems = projectItems.Item(p).ProjectItems;
                     }
                     // FileNames[0], ProjectItem's indexed FileNames, gives the folder's path on
                     // disk.
@@ -520,7 +519,7 @@ namespace MVCProjectTemplate
                         {
                             File.Delete(target);
                         }
-                        _projectItems.AddFromFileCopy(tempPath);
+                        projectItems.AddFromFileCopy(tempPath);
                     }
                     // Only the file is deleted. The random temp directory created for it remains.
                     File.Delete(tempPath);

@@ -376,9 +376,7 @@ namespace Syncfusion.Mobile.Gauge.MVC
         /// <returns>RollingGaugeBuilder Object.</returns>
         public virtual RollingGaugeBuilder FrameGradientBorder(Brush gradient)
         {
-            // FrameGradientBorder and FrameGradientBackground both set FrameGradientBackground, so
-            // the later call overrides the earlier.
-            this.Model.FrameGradientBackground = gradient;
+            this.Model.FrameGradientBorder = gradient;
             return this;
         }
 

@@ -46,5 +46,20 @@ namespace ChartGridGauge.Tests
             Assert.Contains("\"valueType\":\"Numeric\"", page);
             Assert.Contains("\"name\":\"Banana\",\"pointsTooltipTemplateID\":\"\",\"points\":[{\"x\":1991,\"y\":3.9,\"visible\":true}],\"marker\":{\"imageUrl\":\"\",\"shape\":\"Square\"", page);
         }
+
+        [Fact]
+        public void ChartBuilderSendsTheEmptyPointAndTheCrossHairLine()
+        {
+            var view = new Views();
+            view.Html.MobSyncfusion().Chart("gaps")
+                .Series(s => s.Add().Name("Rain").Points(p => { p.Add(1, 4); p.Add(2, 0).IsEmpty(true); }))
+                .CrossHair(c => c.Visible(true).Line(l => l.Width(3)))
+                .Render();
+
+            string page = Page(view);
+            Assert.Contains("\"points\":[{\"x\":1,\"y\":4,\"visible\":true},{\"x\":2,\"y\":0,\"visible\":true,\"isEmpty\":true}]", page);
+            Assert.Contains("\"crossHair\":{\"visible\":true,", page);
+            Assert.Contains("\"line\":{\"width\":3}", page);
+        }
     }
 }

@@ -77,6 +77,13 @@ namespace ChartGridGauge.Tests
             Assert.StartsWith("&nbsp;<div id=\"odo\"></div><script type=\"text/javascript\">", page);
             Assert.Contains(".find(\"#odo\").last().mRollingGauge({\"animationDelay\":0,\"clientId\":\"odo\",", page);
             Assert.Contains("\"segmentCount\":6,\"segmentSpacing\":2,\"value\":\"1234\"", page);
+
+            // The frame's border and background gradients are set apart.
+            var framed = new Views();
+            framed.Html.MobSyncfusion().RollingGauge("trip").FrameGradientBorder(new Syncfusion.Mobile.Gauge.MVC.Brush(new Syncfusion.Mobile.Gauge.MVC.ColorInfo(System.Drawing.Color.Red, 0))).FrameGradientBackground(new Syncfusion.Mobile.Gauge.MVC.Brush(new Syncfusion.Mobile.Gauge.MVC.ColorInfo(System.Drawing.Color.Blue, 1))).Render();
+            string frame = ChartTests.Page(framed);
+            Assert.Contains("\"frameGradientBorder\":[{\"ColorStop\":0,\"Color\":{\"R\":255,\"G\":0,\"B\":0,", frame);
+            Assert.Contains("\"frameGradientBackground\":[{\"ColorStop\":1,\"Color\":{\"R\":0,\"G\":0,\"B\":255,", frame);
         }
 
         [Fact]

@@ -56,6 +56,13 @@ namespace MobileControls.Tests
             Assert.EndsWith("</li>", html);
             int rome = html.IndexOf(">Rome<"), oslo = html.IndexOf(">Oslo<"), bern = html.IndexOf(">Bern<");
             Assert.True(0 < rome && rome < oslo && oslo < bern, html);
+
+            // A list with checkboxes keeps them when it is sorted.
+            string checks = ListBoxRequest(
+                "{\"RequestType\":1,\"EnableSorting\":true,\"ID\":\"cities\"}",
+                "{\"AllowSorting\":true,\"SortColumn\":\"Text\",\"SortDirection\":\"Ascending\",\"ClickedItem\":\"1\",\"ListItemStyle\":\"Checkbox\",\"sortDetails\":\"\"}",
+                result);
+            Assert.Contains("type=\"checkbox\"", checks);
         }
 
         [Fact]

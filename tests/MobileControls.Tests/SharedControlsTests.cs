@@ -17,6 +17,12 @@ namespace MobileControls.Tests
             public MobSkins Skin { get; set; }
 
             public int Alpha { get; set; }
+
+            public IOSButtonModel Button { get; set; }
+
+            public List<string> Names { get; set; }
+
+            public string this[int index] => this.Names[index];
         }
 
         public class Person
@@ -87,6 +93,11 @@ namespace MobileControls.Tests
             var normal = new Views();
             normal.For(new Person { Gender = "M" }).MobSyncfusion().RadioButtonFor(p => p.Gender, "M").RenderMode(RenderMode.Normal).Render();
             Assert.Contains("checked=\"checked\"", normal.Output.ToString());
+
+            // The mode set on the first button above stays with that button.
+            var next = new Views();
+            next.Html.MobSyncfusion().RadioButton("fit", "S").Render();
+            Assert.StartsWith("<div class=\"sf-m-ios sf-m-radbtn\">", next.Output.ToString());
         }
 
         [Fact]
@@ -144,6 +155,11 @@ namespace MobileControls.Tests
             Assert.Contains("data-hourmode=\"hours12\"", html);
             Assert.Contains("data-timeformat=\"hh:mm t\"", html);
             Assert.Contains("<div class=\"sf-time-set sf-state-default\"><span>Set Time</span></div><div class=\"sf-time-cancel sf-state-default\"><span>Cancel</span></div>", html);
+
+            // The 24-hour default shows minutes after the hours.
+            var day = new Views();
+            day.For(new Person()).MobSyncfusion().TimePickerFor(p => p.Start).HourMode(HourMode.Hours24).RenderMode(RenderMode.Normal).Render();
+            Assert.Contains("data-timeformat=\"HH:mm\"", day.Output.ToString());
         }
 
         [Fact]
@@ -171,6 +187,15 @@ namespace MobileControls.Tests
             Assert.StartsWith("<span class=\"sf-btn sf-m-normal sf-btn-corner-all sf-span\" data-role=\"sf-m-button\"><a ", html);
             Assert.Contains("data-role=\"sf-m-ajaxactionlink\" href=\"/Home/About\"", html);
             Assert.Contains("updateTargetId: &#39;panel&#39;", html);
+
+            // Route values reach the link, with or without a fragment; null options are defaulted.
+            var routed = new Views();
+            routed.Ajax.MobSyncfusion().ActionLink("More", "About", new { id = 7 }, new AjaxOptions { UpdateTargetId = "panel" }).RenderMode(RenderMode.Normal).Render();
+            Assert.Contains("href=\"/Home/About/7\"", routed.Output.ToString());
+            Assert.Contains("updateTargetId: &#39;panel&#39;", routed.Output.ToString());
+            var anchored = new Views();
+            anchored.Ajax.MobSyncfusion().ActionLink("Top", "About", "Home", null, null, "top", new { id = 7 }, null, null).RenderMode(RenderMode.Normal).Render();
+            Assert.Contains("href=\"/Home/About/7#top\"", anchored.Output.ToString());
         }
 
         [Fact]
@@ -218,6 +243,13 @@ namespace MobileControls.Tests
             string json = new JsonCustomConverter().SerilaizeObject(new List<Shade> { new Shade { Skin = MobSkins.Sunset, Alpha = 2 } });
 
             Assert.Equal("[{\"Skin\":\"Sunset\",\"Alpha\":2}]", json);
+
+            // An object whose base class has no serializable mark, a list of strings, and an
+            // indexer, which is not written.
+            var button = new IOSButtonModel { ButtonStyle = IOSButtonStyle.Back };
+            Assert.Equal("{\"ButtonStyle\":\"Back\",\"ButtonColor\":\"Gray\"}", new JsonCustomConverter().SerilaizeObject(button));
+            json = new JsonCustomConverter().SerilaizeObject(new List<Shade> { new Shade { Button = button, Names = new List<string> { "Dawn", "Dusk" } } });
+            Assert.Equal("[{\"Skin\":\"Custom\",\"Alpha\":0,\"Button\":{\"ButtonStyle\":\"Back\",\"ButtonColor\":\"Gray\"},\"Names\":[\"Dawn\",\"Dusk\"]}]", json);
         }
     }
 }

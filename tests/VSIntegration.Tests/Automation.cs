@@ -53,7 +53,8 @@ namespace VSIntegration.Tests
                 {
                     "AddFromFileCopy", a =>
                     {
-                        string path = Path.Combine(folder, Path.GetFileName((string)a[0]));
+                        // The wizard names the copied file with a Windows path.
+                        string path = Path.Combine(folder, Path.GetFileName(((string)a[0]).Replace('\\', '/')));
                         File.Copy((string)a[0], path);
                         return Item(path);
                     }

@@ -30,7 +30,7 @@ namespace VSIntegration.Tests
         /// WPF message box. Web.config gets the Common product's entries through AddAssembly's
         /// merge.
         /// </summary>
-        private static void Convert(string projectFile, string language, string theme, bool compress)
+        private static WizardImplementation Convert(string projectFile, string language, string theme, bool compress)
         {
             var converter = (WizardImplementation)FormatterServices.GetUninitializedObject(typeof(WizardImplementation));
             var project = Automation.Project(projectFile);
@@ -57,6 +57,7 @@ namespace VSIntegration.Tests
             }
 
             Call(converter, "UpdateMasterPage", options, new List<string>());
+            return converter;
         }
 
         private static void Set(object target, string field, object value)
@@ -78,7 +79,7 @@ namespace VSIntegration.Tests
                 string config = box.File("Web1/Web.config", WebConfig);
                 box.Dir("Web1/Views/Shared");
 
-                Convert(projectFile, VB, "BlueLight", true);
+                var converter = Convert(projectFile, VB, "BlueLight", true);
 
                 string master = File.ReadAllText(Path.Combine(box.Root, "Web1/Views/Shared/Site.Master"));
                 Assert.Contains("Language=\"VB\"", master);
@@ -92,6 +93,10 @@ namespace VSIntegration.Tests
                 Assert.Equal("Syncfusion.Mobile.Shared.MVC, Version=11.4.0.26, Culture=neutral, PublicKeyToken=null", (string)web.Descendants("assemblies").Elements("add").Single().Attribute("assembly"));
                 Assert.Equal("Syncfusion.Mobile.Shared.MVC", (string)web.Descendants("namespaces").Elements("add").Single().Attribute("namespace"));
                 Assert.Equal("BlueLight", (string)web.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == "SyncfusionTheme").Attribute("value"));
+
+                // A later call on the same converter finds Views\Shared from the project's root again.
+                Call(converter, "AddEmbeddedFiles", "Views\\Shared", "Site.Master", ConvertLangauage.VB);
+                Assert.Contains("Language=\"VB\"", File.ReadAllText(Path.Combine(box.Root, "Web1/Views/Shared/Site.Master")));
             }
         }
 

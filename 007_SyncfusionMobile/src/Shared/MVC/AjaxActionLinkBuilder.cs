@@ -49,8 +49,8 @@ namespace Syncfusion.Mobile.Shared.MVC
         }
 
         /// <summary>
-        /// Constructor used by the extension helpers; protocol, host, fragment and route values
-        /// stay null, so Render takes the short path.
+        /// Constructor for a link without protocol, host, fragment or route values, so Render
+        /// takes the short path.
         /// </summary>
         public AjaxActionLinkBuilder(AjaxComponentFactory ajaxComponentFactory, string linkText, string actionName, string controllerName, AjaxOptions ajaxOptions, System.Collections.Generic.IDictionary<string, object> htmlAttributes)
         {
@@ -61,9 +61,10 @@ namespace Syncfusion.Mobile.Shared.MVC
             this.controllerName = controllerName;
             this.actionName = actionName;
         }
-        public AjaxActionLinkBuilder(AjaxComponentFactory ajaxComponentFactory, string linkText, string actionName, string controllerName, string protocol, string hostName, string fragment, RouteValueDictionary routeValues, System.Collections.Generic.IDictionary<string, object> htmlAttributes)
+        public AjaxActionLinkBuilder(AjaxComponentFactory ajaxComponentFactory, string linkText, string actionName, string controllerName, string protocol, string hostName, string fragment, RouteValueDictionary routeValues, AjaxOptions ajaxOptions, System.Collections.Generic.IDictionary<string, object> htmlAttributes)
         {
             helper = ajaxComponentFactory;
+            this.ajaxOptions = ajaxOptions;
             this.htmlAttributes = htmlAttributes;
             this.linkText = linkText;
             this.controllerName = controllerName;
@@ -71,8 +72,6 @@ namespace Syncfusion.Mobile.Shared.MVC
             this.protocol = protocol;
             this.hostName = hostName;
             this.fragment = fragment;
-            // Unlike the first constructor, this one does not store ajaxOptions, so the field
-            // stays null.
             routeValue = routeValues;
         }
         /// <summary>
@@ -124,11 +123,10 @@ namespace Syncfusion.Mobile.Shared.MVC
         public void Render()
         {
             MobAjaxActionLink mobAjaxActionLink;
-            // Picks the MobAjaxActionLink constructor with the same test the link itself uses; the
-            // long form passes no ajaxOptions, so that link keeps the AjaxOptions it is given by
-            // default.
-            if (!String.IsNullOrEmpty(hostName) || !String.IsNullOrEmpty(fragment) || !String.IsNullOrEmpty(protocol) || !String.IsNullOrEmpty(routeName))
-                mobAjaxActionLink = new MobAjaxActionLink(helper, AjaxModel, linkText, actionName, controllerName, protocol, hostName, fragment, routeValue, htmlAttributes);
+            // The long form is picked when the link has a host, fragment, protocol or route
+            // values; both forms carry the ajaxOptions.
+            if (!String.IsNullOrEmpty(hostName) || !String.IsNullOrEmpty(fragment) || !String.IsNullOrEmpty(protocol) || !String.IsNullOrEmpty(routeName) || routeValue != null)
+                mobAjaxActionLink = new MobAjaxActionLink(helper, AjaxModel, linkText, actionName, controllerName, protocol, hostName, fragment, routeValue, ajaxOptions, htmlAttributes);
             else
                 mobAjaxActionLink = new MobAjaxActionLink(helper, AjaxModel, linkText, actionName, controllerName, ajaxOptions, htmlAttributes);
             // Writes straight into the view's output writer; disposing the HtmlTextWriter also

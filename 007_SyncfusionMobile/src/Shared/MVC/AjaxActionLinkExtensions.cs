@@ -69,13 +69,12 @@ namespace Syncfusion.Mobile.Shared.MVC
         }
 
         /// <summary>
-        /// Null ajaxOptions are replaced with a default instance; routeValues are accepted but
-        /// never given to the builder.
+        /// Null ajaxOptions are replaced with a default instance.
         /// </summary>
         public static AjaxActionLinkBuilder ActionLink(this AjaxComponentFactory Factory, string linkText, string actionName, string controllerName, RouteValueDictionary routeValues, AjaxOptions ajaxOptions, IDictionary<string, object> htmlAttributes)
         {
             AjaxOptions options = GetAjaxOptions(ajaxOptions);
-            AjaxActionLinkBuilder ajaxActionLinkBuilder = new AjaxActionLinkBuilder(Factory, linkText, actionName, controllerName, options, htmlAttributes);
+            AjaxActionLinkBuilder ajaxActionLinkBuilder = new AjaxActionLinkBuilder(Factory, linkText, actionName, controllerName, null, null, null, routeValues, options, htmlAttributes);
             return ajaxActionLinkBuilder;
         }
         #endregion
@@ -91,9 +90,7 @@ namespace Syncfusion.Mobile.Shared.MVC
 
         public static AjaxActionLinkBuilder ActionLink(this AjaxComponentFactory Factory, string linkText, string actionName, string controllerName, string protocol, string hostName, string fragment, RouteValueDictionary routeValues, AjaxOptions ajaxOptions, IDictionary<string, object> htmlAttributes)
         {
-            // Protocol, host, fragment and route values are dropped because the plain constructor
-            // is used, and ajaxOptions are not defaulted here, so null goes through unchanged.
-            AjaxActionLinkBuilder ajaxActionLinkBuilder = new AjaxActionLinkBuilder(Factory, linkText, actionName, controllerName, ajaxOptions, htmlAttributes);
+            AjaxActionLinkBuilder ajaxActionLinkBuilder = new AjaxActionLinkBuilder(Factory, linkText, actionName, controllerName, protocol, hostName, fragment, routeValues, GetAjaxOptions(ajaxOptions), htmlAttributes);
             return ajaxActionLinkBuilder;
         }
 

@@ -31,13 +31,13 @@ namespace Syncfusion.Mobile.Shared.MVC
         private object SerializeInternal(object values)
         {
             Dictionary<object, object> returnValue = new Dictionary<object, object>();
-            // && binds tighter than ||, so any IEnumerable, a string included, takes the list path
-            // whatever the other checks say.
-            if (values != null && values.GetType().IsClass && !(values.GetType().BaseType.IsSerializable) || (values is IEnumerable))
+            // Any IEnumerable, a string included, takes the list path; any other class is walked
+            // as an object, whatever its base class.
+            if (values is IEnumerable)
             {
                 return this.SerializeList((IEnumerable)values, null, null);
             }
-            else if (values != null && values.GetType().IsClass && values.GetType().BaseType.IsSerializable)
+            else if (values != null && values.GetType().IsClass)
             {
                 return this.InternalSerializeObject(values, null, null);
             }
@@ -58,11 +58,20 @@ namespace Syncfusion.Mobile.Shared.MVC
 
             foreach (object value in values)
             {
+                // A string element is written as it is.
+                if (value is string)
+                {
+                    listValue.Add(value);
+                    continue;
+                }
                 returnValue = new Dictionary<object, object>();
                 Type type = value.GetType();
                 PropertyInfo[] properties = type.GetProperties();
                 foreach (System.Reflection.PropertyInfo tempprop in properties)
                 {
+                    // An indexer has no value of its own to write.
+                    if (tempprop.GetIndexParameters().Length > 0)
+                        continue;
                     var tempValue = tempprop.GetValue(value, null);
                     this.SerializeString(tempValue, tempprop, returnValue, value);
                 }
@@ -78,11 +87,11 @@ namespace Syncfusion.Mobile.Shared.MVC
         {
             // Strings and arrays skip both nested paths and fall to the else branch as plain
             // values.
-            if (tempValue != null && tempValue.GetType().IsClass && !(tempValue.GetType().BaseType.IsSerializable) || (tempValue is IEnumerable && !(tempValue is string) && !(tempValue is Array)))
+            if (tempValue is IEnumerable && !(tempValue is string) && !(tempValue is Array))
             {
                 SerializeList((IEnumerable)tempValue, dict, prop);
             }
-            else if (tempValue != null && tempValue.GetType().IsClass && tempValue.GetType().BaseType.IsSerializable && !(tempValue is string) && !(tempValue is Array))
+            else if (tempValue != null && tempValue.GetType().IsClass && !(tempValue is string) && !(tempValue is Array))
             {
                 this.InternalSerializeObject(tempValue, dict, prop);
             }
@@ -120,12 +129,14 @@ namespace Syncfusion.Mobile.Shared.MVC
             PropertyInfo[] properties = type.GetProperties();
             foreach (PropertyInfo prop in properties)
             {
+                if (prop.GetIndexParameters().Length > 0)
+                    continue;
                 var tempValue = prop.GetValue(value, null);
-                if (tempValue != null && tempValue.GetType().IsClass && !(tempValue.GetType().BaseType.IsSerializable) || (tempValue is IEnumerable && !(tempValue is string) && !(tempValue is Array)))
+                if (tempValue is IEnumerable && !(tempValue is string) && !(tempValue is Array))
                 {
                     SerializeList((IEnumerable)tempValue, returnValue, prop);
                 }
-                else if (tempValue != null && tempValue.GetType().IsClass && tempValue.GetType().BaseType.IsSerializable && !(tempValue is string) && !(tempValue is Array))
+                else if (tempValue != null && tempValue.GetType().IsClass && !(tempValue is string) && !(tempValue is Array))
                 {
                     this.InternalSerializeObject(tempValue, returnValue, prop);
                 }

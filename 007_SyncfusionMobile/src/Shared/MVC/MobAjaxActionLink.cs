@@ -50,12 +50,13 @@ namespace Syncfusion.Mobile.Shared.MVC
 
 
         /// <summary>
-        /// Constructor for links with protocol, host or fragment; only this one stores routeValues,
-        /// so the plain constructor always leaves routeValue null.
+        /// Constructor for links with protocol, host, fragment or route values; only this one
+        /// stores routeValues, so the plain constructor always leaves routeValue null.
         /// </summary>
-        public MobAjaxActionLink(AjaxComponentFactory ajaxComponentFactory, MobAjaxActionLinkModel Model, string linkText, string actionName, string controllerName, string protocol, string hostName, string fragment, RouteValueDictionary routeValues, System.Collections.Generic.IDictionary<string, object> htmlAttributes)
+        public MobAjaxActionLink(AjaxComponentFactory ajaxComponentFactory, MobAjaxActionLinkModel Model, string linkText, string actionName, string controllerName, string protocol, string hostName, string fragment, RouteValueDictionary routeValues, AjaxOptions ajaxOptions, System.Collections.Generic.IDictionary<string, object> htmlAttributes)
         {
             helper = ajaxComponentFactory;
+            this.ajaxOptions = ajaxOptions;
             Id = linkText;
             Id = linkText.Replace(" ", string.Empty);
             this.linkText = linkText;
@@ -111,14 +112,14 @@ namespace Syncfusion.Mobile.Shared.MVC
         #region internal
         /// <summary>
         /// The full AjaxExtensions overload is used only when a host, fragment, protocol or route
-        /// name is given; otherwise the short overload is called with no route values.
+        /// name is given; otherwise the short overload is called with the route values.
         /// </summary>
         public void link()
         {
             if (!String.IsNullOrEmpty(hostName) || !String.IsNullOrEmpty(fragment) || !String.IsNullOrEmpty(protocol) || !String.IsNullOrEmpty(routeName))
                 Link = System.Web.Mvc.Ajax.AjaxExtensions.ActionLink(helper.ajaxHelper, linkText, actionName, controllerName, protocol, hostName, fragment, routeValue, ajaxOptions, htmlAttributes);
             else
-                Link = System.Web.Mvc.Ajax.AjaxExtensions.ActionLink(helper.ajaxHelper, linkText, actionName, controllerName, null, ajaxOptions, htmlAttributes);
+                Link = System.Web.Mvc.Ajax.AjaxExtensions.ActionLink(helper.ajaxHelper, linkText, actionName, controllerName, routeValue, ajaxOptions, htmlAttributes);
         }
 
         public HtmlTag RenderControl()
@@ -138,7 +139,7 @@ namespace Syncfusion.Mobile.Shared.MVC
             if (!String.IsNullOrEmpty(hostName) || !String.IsNullOrEmpty(fragment) || !String.IsNullOrEmpty(protocol) || !String.IsNullOrEmpty(routeName))
                 Link = System.Web.Mvc.Ajax.AjaxExtensions.ActionLink(helper.ajaxHelper, linkText, actionName, controllerName, protocol, hostName, fragment, routeValue, ajaxOptions, htmlAttributes);
             else
-                Link = System.Web.Mvc.Ajax.AjaxExtensions.ActionLink(helper.ajaxHelper, linkText, actionName, controllerName, null, ajaxOptions, htmlAttributes);
+                Link = System.Web.Mvc.Ajax.AjaxExtensions.ActionLink(helper.ajaxHelper, linkText, actionName, controllerName, routeValue, ajaxOptions, htmlAttributes);
             wrapper.Html(Link.ToString());
             return wrapper;
         }

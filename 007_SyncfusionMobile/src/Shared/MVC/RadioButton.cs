@@ -739,8 +739,8 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <returns>Returns RadioButtonBuilder instance</returns>
         public static RadioButtonBuilder RadioButton(this ComponentFactory Factory, string name, object value)
         {
-            // No attributes and unchecked by default, with the shared static model.
-            return RadioButton(Factory,name, value,RadioModel);
+            // No attributes and unchecked by default, with a model of its own.
+            return RadioButton(Factory,name, value, new MobRadioButtonModel());
         }
         /// <summary>
         /// Provide extension method to set radio button widget
@@ -755,7 +755,7 @@ namespace Syncfusion.Mobile.Shared.MVC
             // RouteValueDictionary copies the public properties of an anonymous object into keys.
             // For example, new { title = "x" } gives the key "title". A null object gives an empty
             // dictionary.
-            return RadioButton(Factory,name, value, new RouteValueDictionary(htmlAttributes), RadioModel);
+            return RadioButton(Factory,name, value, new RouteValueDictionary(htmlAttributes), new MobRadioButtonModel());
         }
         /// <summary>
         /// Provide extension method to set radio button widget
@@ -767,7 +767,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <returns>Returns RadioButtonBuilder instance</returns>
         public static RadioButtonBuilder RadioButton(this ComponentFactory Factory, string name, object value, IDictionary<string, object> htmlAttributes)
         {
-            return RadioButton(Factory, name, value, htmlAttributes, RadioModel);
+            return RadioButton(Factory, name, value, htmlAttributes, new MobRadioButtonModel());
         }
         /// <summary>
         /// Provide extension method to set radio button widget
@@ -779,7 +779,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <returns>Returns RadioButtonBuilder instance</returns>
         public static RadioButtonBuilder RadioButton(this ComponentFactory Factory, string name, object value, bool isChecked)
         {
-            return RadioButton(Factory,name, value, isChecked, RadioModel);
+            return RadioButton(Factory,name, value, isChecked, new MobRadioButtonModel());
         }
         /// <summary>
         /// Provide extension method to set radio button widget
@@ -792,7 +792,7 @@ namespace Syncfusion.Mobile.Shared.MVC
         /// <returns>Returns RadioButtonBuilder instance</returns>
         public static RadioButtonBuilder RadioButton(this ComponentFactory Factory, string name, object value, bool isChecked, object htmlAttributes)
         {
-            return RadioButton(Factory,name, value, isChecked, new RouteValueDictionary(htmlAttributes), RadioModel);
+            return RadioButton(Factory,name, value, isChecked, new RouteValueDictionary(htmlAttributes), new MobRadioButtonModel());
         }
         /// <summary>
         /// Provide extension method to set radio button widget

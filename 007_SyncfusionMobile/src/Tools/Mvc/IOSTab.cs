@@ -55,6 +55,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
                 // Content panes are added to the wrapper before the tab element, so they come
                 // ahead of the headers in document order.
                 RenderTabItemContent(tWrapper);
+                if (tab.Model.ItemsCollection.Count > 5)
+                    RenderList(tWrapper);
 
                 tWrapper.Add(tabDiv);
                 tabDiv.Add(RenderTabHeaders(tab.Model.ItemsCollection));
@@ -256,8 +258,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
             MobListBoxModel lbmodel = new MobListBoxModel();
             lbmodel.AutoFormat = MobSkins.BlueLight;
             lbmodel.IOS.ShowCorners = false;
-            // Starts at 5 to pick up exactly the items RenderTabHeaders leaves out. With five or
-            // fewer items the list box is rendered empty.
+            // Starts at 5 to pick up exactly the items RenderTabHeaders leaves out; RenderControl
+            // calls this only when there are more than five.
             for (int indx = 5; indx < tab.Model.ItemsCollection.Count; indx++)
             {
                 lbmodel.ItemsCollection.Add(new ListBoxItem() { Text = tab.Model.ItemsCollection[indx].Text, ImageUrl = tab.Model.ItemsCollection[indx].ImageUrl });

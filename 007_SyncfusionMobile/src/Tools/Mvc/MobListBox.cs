@@ -1087,9 +1087,8 @@ namespace Syncfusion.Mobile.Tools.Mvc
                     sortList(sortDir, Model.ItemsCollection, ClickedItem, sortDetails);
                 }
             }
-            // Any style other than "Option" falls back to StaticIcon. A Checkbox list therefore
-            // comes back without its checkboxes after a sort.
-            Model.ListItemStyle = sListIStyle == "Option" ? ListItemStyle.Option : ListItemStyle.StaticIcon;
+            // Option and Checkbox keep their style; any other style falls back to StaticIcon.
+            Model.ListItemStyle = sListIStyle == "Option" ? ListItemStyle.Option : sListIStyle == "Checkbox" ? ListItemStyle.Checkbox : ListItemStyle.StaticIcon;
 
             return Model.ListStyle == ListStyle.Normal ? RenderList("ul", Model.ItemsCollection).ToString() : RenderList("ol", Model.ItemsCollection).ToString();
         }

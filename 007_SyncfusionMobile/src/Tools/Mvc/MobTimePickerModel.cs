@@ -56,13 +56,13 @@ namespace Syncfusion.Mobile.Tools.Mvc
             get
             {
                 if (_timeFormat == null)
-                    _timeFormat = (this.HourMode == HourMode.Hours12) ? "hh:mm t" : "HH:MM";
+                    _timeFormat = (this.HourMode == HourMode.Hours12) ? "hh:mm t" : "HH:mm";
                 return _timeFormat;
             }
             set
             {
                 if (value == null)
-                    value = (this.HourMode == HourMode.Hours12) ? "hh:mm t" : "HH:MM";
+                    value = (this.HourMode == HourMode.Hours12) ? "hh:mm t" : "HH:mm";
                 _timeFormat = value;
             }
         }
