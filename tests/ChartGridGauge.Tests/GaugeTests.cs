@@ -1,6 +1,9 @@
 namespace ChartGridGauge.Tests
 {
     using Syncfusion.Mobile.Gauge.MVC;
+    using Brush = Syncfusion.Mobile.Gauge.MVC.Brush;
+    using Color = System.Drawing.Color;
+    using ColorInfo = Syncfusion.Mobile.Gauge.MVC.ColorInfo;
     using Syncfusion.Mobile.Shared.MVC;
     using TestSupport;
     using Xunit;
@@ -80,7 +83,10 @@ namespace ChartGridGauge.Tests
 
             // The frame's border and background gradients are set apart.
             var framed = new Views();
-            framed.Html.MobSyncfusion().RollingGauge("trip").FrameGradientBorder(new Syncfusion.Mobile.Gauge.MVC.Brush(new Syncfusion.Mobile.Gauge.MVC.ColorInfo(System.Drawing.Color.Red, 0))).FrameGradientBackground(new Syncfusion.Mobile.Gauge.MVC.Brush(new Syncfusion.Mobile.Gauge.MVC.ColorInfo(System.Drawing.Color.Blue, 1))).Render();
+            framed.Html.MobSyncfusion().RollingGauge("trip")
+                .FrameGradientBorder(new Brush(new ColorInfo(Color.Red, 0)))
+                .FrameGradientBackground(new Brush(new ColorInfo(Color.Blue, 1)))
+                .Render();
             string frame = ChartTests.Page(framed);
             Assert.Contains("\"frameGradientBorder\":[{\"ColorStop\":0,\"Color\":{\"R\":255,\"G\":0,\"B\":0,", frame);
             Assert.Contains("\"frameGradientBackground\":[{\"ColorStop\":1,\"Color\":{\"R\":0,\"G\":0,\"B\":255,", frame);
